@@ -1,0 +1,809 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Xml;
+using System.IO;
+using System.Security.Permissions;
+using System.Security.Cryptography;
+
+using Clarion;
+using Clarion.Data;
+
+namespace RWLibrarian
+{
+  class MainForm : System.Windows.Forms.Form
+  { 
+
+    [ClaOffset(1)]
+    private System.Windows.Forms.TabPage tp_dct_paths;
+    [ClaOffset(1)]
+    private System.Windows.Forms.DataGrid dg_file_paths;
+    [ClaOffset(2)]
+    private System.Windows.Forms.TabPage tp_file_paths;
+    [ClaOffset(2)]
+    private System.Windows.Forms.DataGrid dg_dct_paths;
+    [ClaOffset(3)]
+    private System.Windows.Forms.TabPage tp_split_combine;
+    [ClaOffset(3)]
+    private System.Windows.Forms.DataGrid dg_split_combine;
+    [ClaOffset(4)]
+    private System.Windows.Forms.Label label2;
+    [ClaOffset(4)]
+    private System.Windows.Forms.Button btn_clear;
+    [ClaOffset(5)]
+    private System.Windows.Forms.Button btn_split_reports;
+    [ClaOffset(6)]
+    private System.Windows.Forms.TabControl tabControl1;
+    [ClaOffset(6)]
+    private System.Windows.Forms.Label lbl_progress;
+    [ClaOffset(6)]
+    private System.Windows.Forms.ProgressBar progressBar1;
+    [ClaOffset(6)]
+    private System.Windows.Forms.Button btn_exit;
+    [ClaOffset(7)]
+    private System.Windows.Forms.Button btn_PathChange;
+    [ClaOffset(8)]
+    private System.ComponentModel.IContainer components = null;
+    [ClaOffset(8)]
+    private System.Windows.Forms.Button btn_locate_library;
+    [ClaOffset(9)]
+    private System.Windows.Forms.TextBox tb_library;
+    [ClaOffset(9)]
+    private System.Windows.Forms.Label label1;
+    
+    public MainForm()
+    {
+      __CLA___ClaInit();  // Initialise cla global properties
+
+      InitializeComponent();
+      dg_file_paths.PreferredColumnWidth = ((int)(new ClaDecimal(-1, -1, ((dg_file_paths.Width - 45))) / new ClaDecimal(-1, -1, 2)));
+      dg_dct_paths.PreferredColumnWidth = ((int)(new ClaDecimal(-1, -1, ((dg_dct_paths.Width - 45))) / new ClaDecimal(-1, -1, 2)));
+      dg_split_combine.PreferredColumnWidth = ((int)(new ClaDecimal(-1, -1, ((dg_split_combine.Width - 55))) / new ClaDecimal(-1, -1, 3)));
+    }
+
+    private void __CLA___ClaInit()
+    {
+    }
+
+    [NonProc()]
+    public void Btn_locate_library_Click(object sender, EventArgs e)
+    {
+      string initialFolder = "";
+      OpenFileDialog ofd_settings = new OpenFileDialog();
+      DialogResult m1EqualResponse = DialogResult.None;
+      ofd_settings.RestoreDirectory = true;
+      ofd_settings.Filter = "Report Libary|*.repxl|All Files|*.*";
+      initialFolder = ((string)(RTLProcs.GETINI("Settings", "InitialFolder", "", ((string)(System.IO.Directory.GetCurrentDirectory())) + CTLProvider.Prp.CStr("\\Librarian.ini"))));
+      if (RTLSupport.StringEqual(initialFolder, ""))
+      {
+      	initialFolder = ((string)(System.IO.Directory.GetCurrentDirectory()));
+      }
+      ofd_settings.InitialDirectory = initialFolder;
+      m1EqualResponse = ofd_settings.ShowDialog();
+      DialogResult m2Decision = m1EqualResponse;
+      if (m2Decision != DialogResult.OK) 
+      {
+      	return;
+      }
+      btn_locate_library.Enabled = false;
+      initialFolder = System.IO.Path.GetDirectoryName(((string)(ofd_settings.FileName))) + CTLProvider.Prp.CStr("\\");
+      RTLProcs.PUTINI("Settings", "InitialFolder", initialFolder, ((string)(System.IO.Directory.GetCurrentDirectory())) + CTLProvider.Prp.CStr("\\Librarian.ini"));
+      GlobalMain.glo_library_name = ofd_settings.FileName;
+      GlobalMain.glo_output_path = initialFolder;
+      tb_library.Text = ofd_settings.FileName;
+      Fill_FilePaths_Queue();
+      btn_locate_library.Enabled = true;
+    }
+
+    [NonProc()]
+    private void Fill_FilePaths_Queue()
+    {
+      int i = 0;
+      short j = 0;
+      RTLProcs.FREE((CQueue)GlobalMain.__CLA_CVar_glo_filepaths_queue);
+      RTLProcs.FREE((CQueue)GlobalMain.__CLA_CVar_glo_dictionary_queue);
+      RTLProcs.FREE((CQueue)GlobalMain.__CLA_CVar_glo_report_queue);
+      dg_file_paths.DataSource = ((object)(null));
+      dg_dct_paths.DataSource = ((object)(null));
+      dg_split_combine.DataSource = ((object)(null));
+      
+      GlobalMain.glo_Report_Library =  DevExpress.XtraReports.UI.ReportLibrary.LoadRepxLibrary(GlobalMain.glo_library_name);
+      if ( (  GlobalMain.glo_Report_Library.LibraryItems.Count > 0) )
+      {
+      	progressBar1.Maximum = ((int)(new ClaDecimal(-1, 31, (GlobalMain.glo_Report_Library.LibraryItems.Count - 1))));
+      }
+      else
+      {
+      	progressBar1.Maximum = 0;
+      }
+      progressBar1.Step = 1;
+      lbl_progress.Text = CTLProvider.Prp.CStr("Filling Queues Please wait...");
+      lbl_progress.Visible = true;
+      progressBar1.Visible = true;
+      i = 0;
+      int loopVariable1 = ( (int)(GlobalMain.glo_Report_Library.LibraryItems.Count - 1));
+      int loopIndex1 = 1;
+      for (; loopIndex1 >= 0 ? i <= loopVariable1 : i >= loopVariable1; i += loopIndex1)
+      {
+      	GlobalMain.__CLA_CVar_glo_report_queue.__CLA_RECORD.ReportName.Assign(((string)(GlobalMain.glo_Report_Library.LibraryItems[((int)(i))].Name)));
+      	RTLProcs.ADD((CQueue)GlobalMain.__CLA_CVar_glo_report_queue);
+      	System.IO.MemoryStream ms = null;
+      	System.IO.StreamWriter sw = null;
+      	DevExpress.XtraReports.UI.XtraReport report = null;
+      	report = new DevExpress.XtraReports.UI.XtraReport();
+      	ms = new System.IO.MemoryStream();
+      	sw = new System.IO.StreamWriter(ms);
+      	sw.Write(GlobalMain.glo_Report_Library.LibraryItems[((int)(i))].Report);
+      	sw.Flush();
+      	ms.Seek(0, System.IO.SeekOrigin.Begin);
+      	report.LoadLayout(ms);
+      	DynFileAdapter da = ((DynFileAdapter)(report.DataAdapter));
+      	XmlDataDocument xml = new XmlDataDocument();
+      	xml.LoadXml(da.XmlViewDescriptor);
+      	/* Dictionary */
+      	XmlNode dct = (xml.SelectSingleNode(CTLProvider.Prp.CStr("RWViewDescriptor/DictName")));
+      	GlobalMain.__CLA_CVar_glo_dictionary_queue.__CLA_RECORD.oldDCTPath.Assign(((string)(dct.InnerText)));
+      	GlobalMain.__CLA_CVar_glo_dictionary_queue.__CLA_RECORD.newDCTPath.Assign("");
+      	RTLProcs.GET((CQueue)GlobalMain.__CLA_CVar_glo_dictionary_queue, 1);
+      	if (RTLSupport.CastNumToBool(((double)(RTLProcs.ERRORCODE()))))
+      	{
+      		RTLProcs.ADD((CQueue)GlobalMain.__CLA_CVar_glo_dictionary_queue, 1);
+      	}
+      	/* Paths */
+      	XmlNodeList paths = (xml.SelectNodes(CTLProvider.Prp.CStr("RWViewDescriptor/FilePaths/RWPath/Path")));
+      	j = 0;
+      	int loopVariable2 = ( (int)(paths.Count - 1));
+      	short loopIndex2 = 1;
+      	for (; loopIndex2 >= 0 ? j <= loopVariable2 : j >= loopVariable2; j += loopIndex2)
+      	{
+      		GlobalMain.__CLA_CVar_glo_filepaths_queue.__CLA_RECORD.RWPath.Assign(((string)(((string)(System.IO.Path.GetDirectoryName(paths[((int)(j))].InnerText))) + CTLProvider.Prp.CStr("\\"))));
+      		GlobalMain.__CLA_CVar_glo_filepaths_queue.__CLA_RECORD.NewPath.Assign("");
+      		RTLProcs.GET((CQueue)GlobalMain.__CLA_CVar_glo_filepaths_queue, 1);
+      		if (RTLSupport.CastNumToBool(((double)(RTLProcs.ERRORCODE()))))
+      		{
+      			RTLProcs.ADD((CQueue)GlobalMain.__CLA_CVar_glo_filepaths_queue, 1);
+      		}
+      	}
+      	progressBar1.Increment(1);
+      	System.Windows.Forms.Application.DoEvents();
+      }
+      dg_file_paths.DataSource = ((object)(GlobalMain.__CLA_CVar_glo_filepaths_queue));
+      dg_dct_paths.DataSource = ((object)(GlobalMain.__CLA_CVar_glo_dictionary_queue));
+      dg_split_combine.DataSource = ((object)(GlobalMain.__CLA_CVar_glo_report_queue));
+      
+      lbl_progress.Visible = false;
+      progressBar1.Visible = false;
+      if ( RTLSupport.CastNumToBool(((double)(RTLProcs.RECORDS((CQueue)GlobalMain.__CLA_CVar_glo_filepaths_queue)))) )
+      {
+      	btn_PathChange.Enabled = true;
+      	dg_file_paths.CaptionText = CTLProvider.Prp.CStr("Set New Path to effect a change. Paths must end with the '\\' character");
+      	dg_dct_paths.CaptionText = CTLProvider.Prp.CStr("New DCT Path must be the full path to the dictionary. Path and/or DCT name can be changed");
+      	dg_split_combine.CaptionText = CTLProvider.Prp.CStr("Check Split to save Report to REPX using original Report name. Check Combine to create new library Combined.REPXL");
+      }
+      else
+      {
+      	btn_PathChange.Enabled = false;
+      }
+    }
+
+    [NonProc()]
+    public void Btn_exit_Click(object sender, EventArgs e)
+    {
+      this.Close();
+      return;
+    }
+
+    [NonProc()]
+    public void Btn_PathChange_Click(object sender, EventArgs e)
+    {
+      int i = 0;
+      short j = 0;
+      System.IO.MemoryStream ms = null;
+      System.IO.StreamWriter sw = null;
+      DevExpress.XtraReports.UI.XtraReport report = null;
+      DynFileAdapter da = null;
+      XmlDataDocument xml = null;
+      XmlNodeList paths = null;
+      XmlNode dct = null;
+      bool z = false;
+      short changecount = 0;
+      /* Check that all 'new paths' end with \ */
+      i = 1;
+      int loopVariable1 = ( (int)(RTLProcs.RECORDS((CQueue)GlobalMain.__CLA_CVar_glo_filepaths_queue)));
+      int loopIndex1 = 1;
+      for (; loopIndex1 >= 0 ? i <= loopVariable1 : i >= loopVariable1; i += loopIndex1)
+      {
+      	RTLProcs.GET((CQueue)GlobalMain.__CLA_CVar_glo_filepaths_queue, i);
+      	if (RTLSupport.StringNotEqual(((string)(RTLProcs.CLIP(((string)(GlobalMain.__CLA_CVar_glo_filepaths_queue.__CLA_RECORD.NewPath))))), ""))
+      	{
+      		string checkstring = ((string)(RTLProcs.CLIP(((string)(GlobalMain.__CLA_CVar_glo_filepaths_queue.__CLA_RECORD.NewPath)))).ToString());
+      		char endstring = checkstring[((int)(checkstring.Length - 1))];
+      		if ((endstring.ToString().TrimEnd(' ')) != ("\\".TrimEnd(' '))) 
+      		{
+      			System.Windows.Forms.MessageBox.Show("End character of all NewPaths MUST be \\ ", "RW Librarian", (System.Windows.Forms.MessageBoxButtons)(RTLSupport.CastStringToLong("")));
+      			return ;
+      		}
+      	}
+      }
+      i = 1;
+      int loopVariable2 = ( (int)(RTLProcs.RECORDS((CQueue)GlobalMain.__CLA_CVar_glo_filepaths_queue)));
+      int loopIndex2 = 1;
+      for (; loopIndex2 >= 0 ? i <= loopVariable2 : i >= loopVariable2; i += loopIndex2)
+      {
+      	RTLProcs.GET((CQueue)GlobalMain.__CLA_CVar_glo_filepaths_queue, i);
+      	if (RTLSupport.StringNotEqual(((string)(GlobalMain.__CLA_CVar_glo_filepaths_queue.__CLA_RECORD.NewPath)), ""))
+      	{
+      		z = true;
+      		break;
+      	}
+      }
+      i = 1;
+      int loopVariable3 = ( (int)(RTLProcs.RECORDS((CQueue)GlobalMain.__CLA_CVar_glo_dictionary_queue)));
+      int loopIndex3 = 1;
+      for (; loopIndex3 >= 0 ? i <= loopVariable3 : i >= loopVariable3; i += loopIndex3)
+      {
+      	RTLProcs.GET((CQueue)GlobalMain.__CLA_CVar_glo_dictionary_queue, i);
+      	if (RTLSupport.StringNotEqual(((string)(GlobalMain.__CLA_CVar_glo_dictionary_queue.__CLA_RECORD.newDCTPath)), ""))
+      	{
+      		z = true;
+      		break;
+      	}
+      }
+      if (!z) 
+      {
+      	return ;
+      }
+      Dictionary<string, string> pathlookup = new Dictionary<string, string>();
+      i = 1;
+      int loopVariable4 = ( (int)(RTLProcs.RECORDS((CQueue)GlobalMain.__CLA_CVar_glo_filepaths_queue)));
+      int loopIndex4 = 1;
+      for (; loopIndex4 >= 0 ? i <= loopVariable4 : i >= loopVariable4; i += loopIndex4)
+      {
+      	RTLProcs.GET((CQueue)GlobalMain.__CLA_CVar_glo_filepaths_queue, i);
+      	/* Dictionary containing existing Paths and requested replacement paths - saves multiple loops after loading libary */
+      	pathlookup.Add(((string)(RTLProcs.CLIP(((string)(GlobalMain.__CLA_CVar_glo_filepaths_queue.__CLA_RECORD.RWPath)))).ToString()), ((string)(RTLProcs.CLIP(((string)(GlobalMain.__CLA_CVar_glo_filepaths_queue.__CLA_RECORD.NewPath)))).ToString()));
+      }
+      i = 1;
+      int loopVariable5 = ( (int)(RTLProcs.RECORDS((CQueue)GlobalMain.__CLA_CVar_glo_dictionary_queue)));
+      int loopIndex5 = 1;
+      for (; loopIndex5 >= 0 ? i <= loopVariable5 : i >= loopVariable5; i += loopIndex5)
+      {
+      	RTLProcs.GET((CQueue)GlobalMain.__CLA_CVar_glo_dictionary_queue, i);
+      	/* Dictionary containing existing DCTs and requested replacement paths - saves multiple loops after loading libary */
+      	pathlookup.Add(((string)(RTLProcs.CLIP(((string)(GlobalMain.__CLA_CVar_glo_dictionary_queue.__CLA_RECORD.oldDCTPath)))).ToString()), ((string)(RTLProcs.CLIP(((string)(GlobalMain.__CLA_CVar_glo_dictionary_queue.__CLA_RECORD.newDCTPath)))).ToString()));
+      }
+      btn_PathChange.Enabled = false;
+      btn_locate_library.Enabled = false;
+      DevExpress.XtraReports.UI.ReportLibrary NewLib = DevExpress.XtraReports.UI.ReportLibrary.LoadRepxLibrary(((string)(((string)(System.IO.Directory.GetCurrentDirectory())) + CTLProvider.Prp.CStr("\\empty.repxl"))));
+      progressBar1.Value = 0;
+      
+      lbl_progress.Text = CTLProvider.Prp.CStr("Making Changes Please wait...");
+      lbl_progress.Visible = true;
+      progressBar1.Visible = true;
+      i = 0;
+      int loopVariable6 = ( (int)(GlobalMain.glo_Report_Library.LibraryItems.Count - 1));
+      int loopIndex6 = 1;
+      for (; loopIndex6 >= 0 ? i <= loopVariable6 : i >= loopVariable6; i += loopIndex6)
+      {
+      	report = new DevExpress.XtraReports.UI.XtraReport();
+      	ms = new System.IO.MemoryStream();
+      	sw = new System.IO.StreamWriter(ms);
+      	sw.Write(GlobalMain.glo_Report_Library.LibraryItems[((int)(i))].Report);
+      	sw.Flush();
+      	ms.Seek(0, System.IO.SeekOrigin.Begin);
+      	report.LoadLayout(ms);
+      	da = ((DynFileAdapter)(report.DataAdapter));
+      	xml = new XmlDataDocument();
+      	xml.LoadXml(da.XmlViewDescriptor);
+      	/* Dictionary */
+      	dct = (xml.SelectSingleNode(CTLProvider.Prp.CStr("RWViewDescriptor/DictName")));
+      	if ( (  dct != null) )
+      	{
+      		string frompath_dct = "";
+      		string topath_dct = "";
+      		frompath_dct = ((string)(dct.InnerText));
+      		if (pathlookup.ContainsKey(frompath_dct))
+      		{
+      			topath_dct = ((string)(pathlookup[frompath_dct]));
+      		}
+      		if (RTLSupport.StringNotEqual(topath_dct, ""))
+      		{
+      			dct.InnerText = topath_dct;
+      			changecount += 1;
+      		}
+      	}
+      	/* Paths */
+      	paths = (xml.SelectNodes(CTLProvider.Prp.CStr("RWViewDescriptor/FilePaths/RWPath/Path")));
+      	j = 0;
+      	int loopVariable7 = ( (int)(paths.Count - 1));
+      	short loopIndex7 = 1;
+      	for (; loopIndex7 >= 0 ? j <= loopVariable7 : j >= loopVariable7; j += loopIndex7)
+      	{
+      		string frompath = "";
+      		frompath = ((string)(System.IO.Path.GetDirectoryName(paths[((int)(j))].InnerText)));
+      		if (RTLSupport.StringNotEqual(frompath, ""))
+      		{
+      			frompath = ((string)(frompath + CTLProvider.Prp.CStr("\\")));
+      		}
+      		string topath = "";
+      		if (pathlookup.ContainsKey(frompath))
+      		{
+      			topath = ((string)(pathlookup[frompath]));
+      		}
+      		if (RTLSupport.StringNotEqual(topath, ""))
+      		{
+      			string filename = "";
+      			filename = ((string)(System.IO.Path.GetFileName(((string)(paths[((int)(j))].InnerText)))));
+      			paths[((int)(j))].InnerText = ((string)(topath + filename));
+      			changecount += 1;
+      		}
+      	}
+      	da.XmlViewDescriptor = ((string)(xml.InnerXml));
+      	report.DataAdapter = ((object)(da));
+      	/* If required, set new Name for renamed reports */
+      	RTLProcs.GET((CQueue)GlobalMain.__CLA_CVar_glo_report_queue, ((int)(i + 1)));
+      	if (!RTLSupport.CastNumToBool(((double)(RTLProcs.ERRORCODE())))) 
+      	{
+      		report.Name = ((string)(RTLProcs.CLIP(((string)(GlobalMain.__CLA_CVar_glo_report_queue.__CLA_RECORD.ReportName)))).ToString());
+      	}
+      	NewLib.AddReport(report);
+      	progressBar1.Increment(1);
+      	System.Windows.Forms.Application.DoEvents();
+      }
+      NewLib.IsDirty = true;
+      NewLib.Save();
+      /* Backup existing Library */
+      System.IO.File.Move(GlobalMain.glo_library_name, ((string)(GlobalMain.glo_library_name + CTLProvider.Prp.CStr(".Backup_") + RTLProcs.FORMAT(((double)(RTLProcs.TODAY())), "@D012") + CTLProvider.Prp.CStr("_") + RTLProcs.FORMAT(((double)(RTLProcs.CLOCK())), "@T5"))));
+      /* and save the new Library */
+      System.IO.File.Copy(((string)(System.IO.Directory.GetCurrentDirectory()) + CTLProvider.Prp.CStr("\\empty.repxl")), GlobalMain.glo_library_name);
+      if (this.Create_EmptyREPXL())
+      {
+      	System.Windows.Forms.MessageBox.Show("Unable to create empty REPXL file", "RW Librarian", (System.Windows.Forms.MessageBoxButtons)(RTLSupport.CastStringToLong("")));
+      	this.Close();
+      }
+      lbl_progress.Visible = false;
+      progressBar1.Visible = false;
+      btn_locate_library.Enabled = true;
+      RTLProcs.FREE((CQueue)GlobalMain.__CLA_CVar_glo_filepaths_queue);
+      dg_file_paths.DataSource = ((object)(null));
+      /* Reset to start of progress bar */
+      progressBar1.Value = 0;
+      System.Windows.Forms.MessageBox.Show(((string)(CTLProvider.Prp.CStr(changecount) + CTLProvider.Prp.CStr(" Path changes made"))), "RW Librarian", (System.Windows.Forms.MessageBoxButtons)(RTLSupport.CastStringToLong("")));
+    }
+
+    [NonProc()]
+    public void MainForm_Load(object sender, EventArgs e)
+    {
+      if (Create_EmptyREPXL())
+      {
+      	System.Windows.Forms.MessageBox.Show("Unable to create empty REPXL file", "RW Librarian", (System.Windows.Forms.MessageBoxButtons)(RTLSupport.CastStringToLong("")));
+      	this.Close();
+      	return ;
+      }
+    }
+
+    [NonProc()]
+    public bool Create_EmptyREPXL()
+    {
+      /* Ensure there is an empty General Repxl file to use when one contains no reports - empty.repxl */
+      System.IO.File.Delete(((string)(System.IO.Directory.GetCurrentDirectory()) + CTLProvider.Prp.CStr("\\empty.repxl")));
+      System.IO.StreamWriter blankfile = null;
+      string blankpath = ((string)(System.IO.Directory.GetCurrentDirectory()) + CTLProvider.Prp.CStr("\\empty.repxl"));
+      btn_PathChange.Enabled = false;
+      blankfile = new System.IO.StreamWriter(blankpath);
+      blankfile.WriteLine(CTLProvider.Prp.CStr("<?xml version=\"1.0\"?>"));
+      blankfile.WriteLine(CTLProvider.Prp.CStr("<ReportLibrary xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\">"));
+      blankfile.WriteLine(CTLProvider.Prp.CStr("  <LibraryItems />"));
+      blankfile.WriteLine(CTLProvider.Prp.CStr("  <Externals />"));
+      blankfile.WriteLine(CTLProvider.Prp.CStr("</ReportLibrary>"));
+      blankfile.Close();
+      if (!(System.IO.File.Exists(((string)(System.IO.Directory.GetCurrentDirectory()) + CTLProvider.Prp.CStr("\\empty.repxl")))))
+      {
+      	return true;
+      }
+      return false;
+    }
+
+    [NonProc()]
+    public void Btn_split_reports_Click(object sender, EventArgs e)
+    {
+      System.IO.MemoryStream ms = null;
+      System.IO.StreamWriter sw = null;
+      DevExpress.XtraReports.UI.XtraReport report = null;
+      int i = 0;
+      bool docombine = false;
+      DevExpress.XtraReports.UI.ReportLibrary combiner_rls = null;
+      bool newcombineexists = false;
+      short qspltcount = 0;
+      short qcmbtcount = 0;
+      newcombineexists = false;
+      docombine = false;
+      combiner_rls = null;
+      qspltcount = 0;
+      qcmbtcount = 0;
+      
+      if ( Create_EmptyREPXL() ) 
+      {
+      	System.Windows.Forms.MessageBox.Show("Unable to Create Combined Library", "RWLibrarian", (System.Windows.Forms.MessageBoxButtons)(RTLSupport.CastStringToLong("")));
+      	docombine = true;
+      }
+      else
+      {
+      	combiner_rls = DevExpress.XtraReports.UI.ReportLibrary.LoadRepxLibrary(((string)(((string)(System.IO.Directory.GetCurrentDirectory())) + CTLProvider.Prp.CStr("\\empty.repxl"))));
+      	newcombineexists = true;
+      }
+      progressBar1.Value = 0;
+      
+      lbl_progress.Text = CTLProvider.Prp.CStr("Splitting or Combining Reports...");
+      lbl_progress.Visible = true;
+      progressBar1.Visible = true;
+      i = 0;
+      int loopVariable1 = ( (int)(GlobalMain.glo_Report_Library.LibraryItems.Count - 1));
+      int loopIndex1 = 1;
+      for (; loopIndex1 >= 0 ? i <= loopVariable1 : i >= loopVariable1; i += loopIndex1)
+      {
+      	RTLProcs.GET((CQueue)GlobalMain.__CLA_CVar_glo_report_queue, ((int)(i + 1)));
+      	if ( (  GlobalMain.__CLA_CVar_glo_report_queue.__CLA_RECORD.Split) ) 
+      	{
+      		report = new DevExpress.XtraReports.UI.XtraReport();
+      		ms = new System.IO.MemoryStream();
+      		sw = new System.IO.StreamWriter(ms);
+      		sw.Write(GlobalMain.glo_Report_Library.LibraryItems[((int)(i))].Report);
+      		sw.Flush();
+      		ms.Seek(0, System.IO.SeekOrigin.Begin);
+      		report.LoadLayout(ms);
+      		report.Name = ((string)(RTLProcs.CLIP(((string)(GlobalMain.__CLA_CVar_glo_report_queue.__CLA_RECORD.ReportName)))).ToString());
+      		if (System.IO.File.Exists(((string)(GlobalMain.glo_output_path + report.Name)) + CTLProvider.Prp.CStr(".repx")))
+      		{
+      			System.IO.File.Delete(((string)(GlobalMain.glo_output_path + report.Name)) + CTLProvider.Prp.CStr(".repx"));
+      		}
+      		report.SaveLayout(((string)(GlobalMain.glo_output_path + report.Name)) + CTLProvider.Prp.CStr(".repx"));
+      		qspltcount += 1;
+      	}
+      	if ( (  GlobalMain.__CLA_CVar_glo_report_queue.__CLA_RECORD.Combine) & (  !docombine) ) 
+      	{
+      		report = new DevExpress.XtraReports.UI.XtraReport();
+      		ms = new System.IO.MemoryStream();
+      		sw = new System.IO.StreamWriter(ms);
+      		sw.Write(GlobalMain.glo_Report_Library.LibraryItems[((int)(i))].Report);
+      		sw.Flush();
+      		ms.Seek(0, System.IO.SeekOrigin.Begin);
+      		report.LoadLayout(ms);
+      		combiner_rls.AddReport(report);
+      		qcmbtcount += 1;
+      	}
+      	progressBar1.Increment(1);
+      	System.Windows.Forms.Application.DoEvents();
+      }
+      if ( (  newcombineexists) ) 
+      {
+      	combiner_rls.IsDirty = true;
+      	combiner_rls.Save();
+      	/* Delete existing Combined Library in working folder */
+      	if (System.IO.File.Exists(((string)(GlobalMain.glo_output_path + CTLProvider.Prp.CStr("Combined.repxl")))))
+      	{
+      		System.IO.File.Delete(((string)(GlobalMain.glo_output_path + CTLProvider.Prp.CStr("Combined.repxl"))));
+      	}
+      	/* and replace it with the saved combined library */
+      	System.IO.File.Copy(((string)(System.IO.Directory.GetCurrentDirectory()) + CTLProvider.Prp.CStr("\\empty.repxl")), ((string)(GlobalMain.glo_output_path + CTLProvider.Prp.CStr("Combined.repxl"))));
+      }
+      /* re-initialise empty.repxl to continue running library functions */
+      if ( Create_EmptyREPXL() ) 
+      {
+      	System.Windows.Forms.MessageBox.Show("Unable to create empty REPXL file", "RW Librarian", (System.Windows.Forms.MessageBoxButtons)(RTLSupport.CastStringToLong("")));
+      }
+      lbl_progress.Visible = false;
+      progressBar1.Visible = false;
+      btn_clear.PerformClick();
+      string msg = "";
+      if (qspltcount > 0) 
+      {
+      	if ( (  qspltcount == 1) ) 
+      	{
+      		msg = ((string)(CTLProvider.Prp.CStr(qspltcount) + CTLProvider.Prp.CStr(" Report was Split to an REPX file")));
+      	}
+      	else
+      	{
+      		msg = ((string)(CTLProvider.Prp.CStr(qspltcount) + CTLProvider.Prp.CStr(" Reports were Split to REPX files")));
+      	}
+      }
+      if (qcmbtcount > 0) 
+      {
+      	if (RTLSupport.StringNotEqual(msg, "")) 
+      	{
+      		msg = ((string)(msg + CTLProvider.Prp.CStr("\r\n\r\n")));
+      	}
+      	if ( (  qcmbtcount == 1) ) 
+      	{
+      		msg = (msg + ((string)(CTLProvider.Prp.CStr(qcmbtcount) + CTLProvider.Prp.CStr(" Report was Combined into Combined.REPXL Library"))));
+      	}
+      	else
+      	{
+      		msg = (msg + ((string)(CTLProvider.Prp.CStr(qcmbtcount) + CTLProvider.Prp.CStr(" Reports were Combined into Combined.REPXL Library"))));
+      	}
+      }
+      if ( (  qspltcount == 0) & (  qcmbtcount == 0) ) 
+      {
+      	msg = "No Reports have been selected";
+      }
+      System.Windows.Forms.MessageBox.Show(msg, "RW Librarian Split Combine", (System.Windows.Forms.MessageBoxButtons)(RTLSupport.CastStringToLong("")));
+    }
+
+    [NonProc()]
+    public void Btn_clear_Click(object sender, EventArgs e)
+    {
+      short i = 0;
+      i = 1;
+      int loopVariable1 = ( (int)(RTLProcs.RECORDS((CQueue)GlobalMain.__CLA_CVar_glo_report_queue)));
+      short loopIndex1 = 1;
+      for (; loopIndex1 >= 0 ? i <= loopVariable1 : i >= loopVariable1; i += loopIndex1)
+      {
+      	RTLProcs.GET((CQueue)GlobalMain.__CLA_CVar_glo_report_queue, i);
+      	if (!RTLSupport.CastNumToBool(((double)(RTLProcs.ERRORCODE())))) 
+      	{
+      		GlobalMain.__CLA_CVar_glo_report_queue.__CLA_RECORD.Combine = false;
+      		GlobalMain.__CLA_CVar_glo_report_queue.__CLA_RECORD.Split = false;
+      		RTLProcs.PUT((CQueue)GlobalMain.__CLA_CVar_glo_report_queue);
+      	}
+      }
+      dg_split_combine.Refresh();
+    }
+
+    [NonProc()]
+    public void TabControl1_Selected(object sender, TabControlEventArgs e)
+    {
+      /* Disable button if Split tab selected */
+      if (tabControl1.SelectedTab == tp_split_combine) 
+      {
+      	if ( RTLSupport.CastNumToBool(((double)(RTLProcs.RECORDS((CQueue)GlobalMain.__CLA_CVar_glo_report_queue)))) ) 
+      	{
+      		btn_PathChange.Enabled = false;
+      		return ;
+      	}
+      }
+      if ( RTLSupport.CastNumToBool(((double)(RTLProcs.RECORDS((CQueue)GlobalMain.__CLA_CVar_glo_report_queue)))) ) 
+      {
+      	btn_PathChange.Enabled = true;
+      }
+    }
+
+    #region Windows Form Designer generated code
+
+    /// <summary>
+    /// Required method for Designer support - do not modify
+    /// the contents of this method with the code editor.
+    /// </summary>
+    [NonProc()]
+    private void InitializeComponent()
+    {
+      this.label1 = new System.Windows.Forms.Label();
+      this.tb_library = new System.Windows.Forms.TextBox();
+      this.btn_locate_library = new System.Windows.Forms.Button();
+      this.dg_file_paths = new System.Windows.Forms.DataGrid();
+      this.btn_PathChange = new System.Windows.Forms.Button();
+      this.btn_exit = new System.Windows.Forms.Button();
+      this.progressBar1 = new System.Windows.Forms.ProgressBar();
+      this.lbl_progress = new System.Windows.Forms.Label();
+      this.tabControl1 = new System.Windows.Forms.TabControl();
+      this.tp_file_paths = new System.Windows.Forms.TabPage();
+      this.tp_dct_paths = new System.Windows.Forms.TabPage();
+      this.dg_dct_paths = new System.Windows.Forms.DataGrid();
+      this.tp_split_combine = new System.Windows.Forms.TabPage();
+      this.label2 = new System.Windows.Forms.Label();
+      this.btn_clear = new System.Windows.Forms.Button();
+      this.btn_split_reports = new System.Windows.Forms.Button();
+      this.dg_split_combine = new System.Windows.Forms.DataGrid();
+      ((System.ComponentModel.ISupportInitialize)(this.dg_file_paths)).BeginInit();
+      this.tabControl1.SuspendLayout();
+      this.tp_file_paths.SuspendLayout();
+      this.tp_dct_paths.SuspendLayout();
+      ((System.ComponentModel.ISupportInitialize)(this.dg_dct_paths)).BeginInit();
+      this.tp_split_combine.SuspendLayout();
+      ((System.ComponentModel.ISupportInitialize)(this.dg_split_combine)).BeginInit();
+      this.SuspendLayout();
+      // 
+      // label1
+      // 
+      this.label1.Location = new System.Drawing.Point(13, 13);
+      this.label1.Name = "label1";
+      this.label1.Size = new System.Drawing.Size(100, 23);
+      this.label1.TabIndex = 0;
+      this.label1.Text = "Select Library";
+      // 
+      // tb_library
+      // 
+      this.tb_library.Location = new System.Drawing.Point(120, 13);
+      this.tb_library.MaxLength = 512;
+      this.tb_library.Name = "tb_library";
+      this.tb_library.Size = new System.Drawing.Size(488, 20);
+      this.tb_library.TabIndex = 1;
+      // 
+      // btn_locate_library
+      // 
+      this.btn_locate_library.Location = new System.Drawing.Point(615, 13);
+      this.btn_locate_library.Name = "btn_locate_library";
+      this.btn_locate_library.Size = new System.Drawing.Size(20, 20);
+      this.btn_locate_library.TabIndex = 2;
+      this.btn_locate_library.Text = "...";
+      this.btn_locate_library.UseMnemonic = false;
+      this.btn_locate_library.UseVisualStyleBackColor = true;
+      this.btn_locate_library.Click += new System.EventHandler(this.Btn_locate_library_Click);
+      // 
+      // dg_file_paths
+      // 
+      this.dg_file_paths.DataMember = "";
+      this.dg_file_paths.HeaderForeColor = System.Drawing.SystemColors.ControlText;
+      this.dg_file_paths.Location = new System.Drawing.Point(6, 6);
+      this.dg_file_paths.Name = "dg_file_paths";
+      this.dg_file_paths.Size = new System.Drawing.Size(708, 282);
+      this.dg_file_paths.TabIndex = 3;
+      // 
+      // btn_PathChange
+      // 
+      this.btn_PathChange.Location = new System.Drawing.Point(13, 392);
+      this.btn_PathChange.Name = "btn_PathChange";
+      this.btn_PathChange.Size = new System.Drawing.Size(115, 23);
+      this.btn_PathChange.TabIndex = 4;
+      this.btn_PathChange.Text = "Make Path Changes";
+      this.btn_PathChange.UseVisualStyleBackColor = true;
+      this.btn_PathChange.Click += new System.EventHandler(this.Btn_PathChange_Click);
+      // 
+      // btn_exit
+      // 
+      this.btn_exit.Location = new System.Drawing.Point(633, 392);
+      this.btn_exit.Name = "btn_exit";
+      this.btn_exit.Size = new System.Drawing.Size(91, 23);
+      this.btn_exit.TabIndex = 5;
+      this.btn_exit.Text = "Exit";
+      this.btn_exit.UseVisualStyleBackColor = true;
+      this.btn_exit.Click += new System.EventHandler(this.Btn_exit_Click);
+      // 
+      // progressBar1
+      // 
+      this.progressBar1.Location = new System.Drawing.Point(239, 362);
+      this.progressBar1.Name = "progressBar1";
+      this.progressBar1.Size = new System.Drawing.Size(364, 23);
+      this.progressBar1.TabIndex = 6;
+      this.progressBar1.Visible = false;
+      // 
+      // lbl_progress
+      // 
+      this.lbl_progress.Location = new System.Drawing.Point(12, 362);
+      this.lbl_progress.Name = "lbl_progress";
+      this.lbl_progress.Size = new System.Drawing.Size(196, 23);
+      this.lbl_progress.TabIndex = 7;
+      this.lbl_progress.Text = "Please Wait...";
+      this.lbl_progress.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+      this.lbl_progress.Visible = false;
+      // 
+      // tabControl1
+      // 
+      this.tabControl1.Controls.Add(this.tp_file_paths);
+      this.tabControl1.Controls.Add(this.tp_dct_paths);
+      this.tabControl1.Controls.Add(this.tp_split_combine);
+      this.tabControl1.Location = new System.Drawing.Point(6, 39);
+      this.tabControl1.Name = "tabControl1";
+      this.tabControl1.SelectedIndex = 0;
+      this.tabControl1.Size = new System.Drawing.Size(729, 320);
+      this.tabControl1.TabIndex = 8;
+      this.tabControl1.Selected += new System.Windows.Forms.TabControlEventHandler(this.TabControl1_Selected);
+      // 
+      // tp_file_paths
+      // 
+      this.tp_file_paths.Controls.Add(this.dg_file_paths);
+      this.tp_file_paths.Location = new System.Drawing.Point(4, 22);
+      this.tp_file_paths.Name = "tp_file_paths";
+      this.tp_file_paths.Padding = new System.Windows.Forms.Padding(3);
+      this.tp_file_paths.Size = new System.Drawing.Size(721, 294);
+      this.tp_file_paths.TabIndex = 0;
+      this.tp_file_paths.Text = "Change File Paths";
+      this.tp_file_paths.UseVisualStyleBackColor = true;
+      // 
+      // tp_dct_paths
+      // 
+      this.tp_dct_paths.Controls.Add(this.dg_dct_paths);
+      this.tp_dct_paths.Location = new System.Drawing.Point(4, 22);
+      this.tp_dct_paths.Name = "tp_dct_paths";
+      this.tp_dct_paths.Padding = new System.Windows.Forms.Padding(3);
+      this.tp_dct_paths.Size = new System.Drawing.Size(721, 294);
+      this.tp_dct_paths.TabIndex = 1;
+      this.tp_dct_paths.Text = "Change DCT Paths";
+      this.tp_dct_paths.UseVisualStyleBackColor = true;
+      // 
+      // dg_dct_paths
+      // 
+      this.dg_dct_paths.DataMember = "";
+      this.dg_dct_paths.HeaderForeColor = System.Drawing.SystemColors.ControlText;
+      this.dg_dct_paths.Location = new System.Drawing.Point(6, 6);
+      this.dg_dct_paths.Name = "dg_dct_paths";
+      this.dg_dct_paths.Size = new System.Drawing.Size(708, 282);
+      this.dg_dct_paths.TabIndex = 0;
+      // 
+      // tp_split_combine
+      // 
+      this.tp_split_combine.Controls.Add(this.label2);
+      this.tp_split_combine.Controls.Add(this.btn_clear);
+      this.tp_split_combine.Controls.Add(this.btn_split_reports);
+      this.tp_split_combine.Controls.Add(this.dg_split_combine);
+      this.tp_split_combine.Location = new System.Drawing.Point(4, 22);
+      this.tp_split_combine.Name = "tp_split_combine";
+      this.tp_split_combine.Size = new System.Drawing.Size(721, 294);
+      this.tp_split_combine.TabIndex = 2;
+      this.tp_split_combine.Text = "Split or Combine Reports";
+      this.tp_split_combine.UseVisualStyleBackColor = true;
+      // 
+      // label2
+      // 
+      this.label2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.label2.ForeColor = System.Drawing.Color.Red;
+      this.label2.Location = new System.Drawing.Point(138, 265);
+      this.label2.Name = "label2";
+      this.label2.Size = new System.Drawing.Size(444, 23);
+      this.label2.TabIndex = 9;
+      this.label2.Text = "NB Existing Combined.REPXL and individual REPX files will be replaced";
+      this.label2.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+      this.label2.UseMnemonic = false;
+      // 
+      // btn_clear
+      // 
+      this.btn_clear.Location = new System.Drawing.Point(617, 265);
+      this.btn_clear.Name = "btn_clear";
+      this.btn_clear.Size = new System.Drawing.Size(97, 23);
+      this.btn_clear.TabIndex = 10;
+      this.btn_clear.Text = "Clear";
+      this.btn_clear.UseVisualStyleBackColor = true;
+      this.btn_clear.Click += new System.EventHandler(this.Btn_clear_Click);
+      // 
+      // btn_split_reports
+      // 
+      this.btn_split_reports.Location = new System.Drawing.Point(6, 265);
+      this.btn_split_reports.Name = "btn_split_reports";
+      this.btn_split_reports.Size = new System.Drawing.Size(97, 23);
+      this.btn_split_reports.TabIndex = 9;
+      this.btn_split_reports.Text = "Split / Combine";
+      this.btn_split_reports.UseVisualStyleBackColor = true;
+      this.btn_split_reports.Click += new System.EventHandler(this.Btn_split_reports_Click);
+      // 
+      // dg_split_combine
+      // 
+      this.dg_split_combine.DataMember = "";
+      this.dg_split_combine.HeaderForeColor = System.Drawing.SystemColors.ControlText;
+      this.dg_split_combine.Location = new System.Drawing.Point(6, 6);
+      this.dg_split_combine.Name = "dg_split_combine";
+      this.dg_split_combine.Size = new System.Drawing.Size(708, 253);
+      this.dg_split_combine.TabIndex = 0;
+      // 
+      // MainForm
+      // 
+      this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+      this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+      this.ClientSize = new System.Drawing.Size(741, 422);
+      this.Controls.Add(this.tabControl1);
+      this.Controls.Add(this.lbl_progress);
+      this.Controls.Add(this.progressBar1);
+      this.Controls.Add(this.btn_exit);
+      this.Controls.Add(this.btn_PathChange);
+      this.Controls.Add(this.btn_locate_library);
+      this.Controls.Add(this.tb_library);
+      this.Controls.Add(this.label1);
+      this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
+      this.Name = "MainForm";
+      this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+      this.Text = "RWLibrarian Programmers Utility";
+      this.Load += new System.EventHandler(this.MainForm_Load);
+      ((System.ComponentModel.ISupportInitialize)(this.dg_file_paths)).EndInit();
+      this.tabControl1.ResumeLayout(false);
+      this.tp_file_paths.ResumeLayout(false);
+      this.tp_dct_paths.ResumeLayout(false);
+      ((System.ComponentModel.ISupportInitialize)(this.dg_dct_paths)).EndInit();
+      this.tp_split_combine.ResumeLayout(false);
+      ((System.ComponentModel.ISupportInitialize)(this.dg_split_combine)).EndInit();
+      this.ResumeLayout(false);
+      this.PerformLayout();
+
+    }
+    #endregion
+  }
+}
