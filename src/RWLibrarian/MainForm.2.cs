@@ -146,7 +146,7 @@ namespace RWLibrarian
       	XmlNode dct = (xml.SelectSingleNode(CTLProvider.Prp.CStr("RWViewDescriptor/DictName")));
       	GlobalMain.__CLA_CVar_glo_dictionary_queue.__CLA_RECORD.oldDCTPath.Assign(((string)(dct.InnerText)));
       	GlobalMain.__CLA_CVar_glo_dictionary_queue.__CLA_RECORD.newDCTPath.Assign("");
-      	RTLProcs.GET((CQueue)GlobalMain.__CLA_CVar_glo_dictionary_queue, 1);
+      	RTLProcs.GET((CQueue)GlobalMain.__CLA_CVar_glo_dictionary_queue, GlobalMain.__CLA_CVar_glo_dictionary_queue.__CLA_RECORD.oldDCTPath);
       	if (RTLSupport.CastNumToBool(((double)(RTLProcs.ERRORCODE()))))
       	{
       		RTLProcs.ADD((CQueue)GlobalMain.__CLA_CVar_glo_dictionary_queue, 1);
@@ -160,7 +160,7 @@ namespace RWLibrarian
       	{
       		GlobalMain.__CLA_CVar_glo_filepaths_queue.__CLA_RECORD.RWPath.Assign(((string)(((string)(System.IO.Path.GetDirectoryName(paths[((int)(j))].InnerText))) + CTLProvider.Prp.CStr("\\"))));
       		GlobalMain.__CLA_CVar_glo_filepaths_queue.__CLA_RECORD.NewPath.Assign("");
-      		RTLProcs.GET((CQueue)GlobalMain.__CLA_CVar_glo_filepaths_queue, 1);
+      		RTLProcs.GET((CQueue)GlobalMain.__CLA_CVar_glo_filepaths_queue, GlobalMain.__CLA_CVar_glo_filepaths_queue.__CLA_RECORD.RWPath);
       		if (RTLSupport.CastNumToBool(((double)(RTLProcs.ERRORCODE()))))
       		{
       			RTLProcs.ADD((CQueue)GlobalMain.__CLA_CVar_glo_filepaths_queue, 1);

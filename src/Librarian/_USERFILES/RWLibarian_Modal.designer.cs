@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Clarion;
-using Clarion.Runtime;
 using Clarion.RTL;
 
 namespace RWLibrarian
