@@ -13,45 +13,18 @@ namespace Clarion
     public class NotTypeOnlyAttribute : Attribute { }
     public class NonProcAttribute : Attribute { }
 
-    public class ClaOffsetAttribute : Attribute
+    /// <summary>An attribute that keeps its one argument.</summary>
+    public abstract class ClaValueAttribute : Attribute
     {
-        public ClaOffsetAttribute(int offset) { Offset = offset; }
-        public int Offset { get; }
+        protected ClaValueAttribute(object value) { Value = value; }
+        public object Value { get; }
     }
 
-    public class ClaGroupOffsetAttribute : Attribute
-    {
-        public ClaGroupOffsetAttribute(int offset) { Offset = offset; }
-        public int Offset { get; }
-    }
-
-    public class ClaGroupSizeAttribute : Attribute
-    {
-        public ClaGroupSizeAttribute(int size) { Size = size; }
-        public int Size { get; }
-    }
-
-    public class PreAttribute : Attribute
-    {
-        public PreAttribute(string prefix) { Prefix = prefix; }
-        public string Prefix { get; }
-    }
-
-    public class FieldValueTypeAttribute : Attribute
-    {
-        public FieldValueTypeAttribute(EFieldValueType valueType) { ValueType = valueType; }
-        public EFieldValueType ValueType { get; }
-    }
-
-    public class ClassTypeAttribute : Attribute
-    {
-        public ClassTypeAttribute(EClassType classType) { ClassType = classType; }
-        public EClassType ClassType { get; }
-    }
-
-    public class ClaTypeAttribute : Attribute
-    {
-        public ClaTypeAttribute(EClaType claType) { ClaType = claType; }
-        public EClaType ClaType { get; }
-    }
+    public class ClaOffsetAttribute : ClaValueAttribute { public ClaOffsetAttribute(int offset) : base(offset) { } }
+    public class ClaGroupOffsetAttribute : ClaValueAttribute { public ClaGroupOffsetAttribute(int offset) : base(offset) { } }
+    public class ClaGroupSizeAttribute : ClaValueAttribute { public ClaGroupSizeAttribute(int size) : base(size) { } }
+    public class PreAttribute : ClaValueAttribute { public PreAttribute(string prefix) : base(prefix) { } }
+    public class FieldValueTypeAttribute : ClaValueAttribute { public FieldValueTypeAttribute(EFieldValueType valueType) : base(valueType) { } }
+    public class ClassTypeAttribute : ClaValueAttribute { public ClassTypeAttribute(EClassType classType) : base(classType) { } }
+    public class ClaTypeAttribute : ClaValueAttribute { public ClaTypeAttribute(EClaType claType) : base(claType) { } }
 }
