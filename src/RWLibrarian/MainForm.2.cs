@@ -128,6 +128,8 @@ namespace RWLibrarian
       for (; loopIndex1 >= 0 ? i <= loopVariable1 : i >= loopVariable1; i += loopIndex1)
       {
       	GlobalMain.__CLA_CVar_glo_report_queue.__CLA_RECORD.ReportName.Assign(((string)(GlobalMain.glo_Report_Library.LibraryItems[((int)(i))].Name)));
+      	GlobalMain.__CLA_CVar_glo_report_queue.__CLA_RECORD.Combine = false;
+      	GlobalMain.__CLA_CVar_glo_report_queue.__CLA_RECORD.Split = false;
       	RTLProcs.ADD((CQueue)GlobalMain.__CLA_CVar_glo_report_queue);
       	System.IO.MemoryStream ms = null;
       	System.IO.StreamWriter sw = null;
@@ -144,12 +146,15 @@ namespace RWLibrarian
       	xml.LoadXml(da.XmlViewDescriptor);
       	/* Dictionary */
       	XmlNode dct = (xml.SelectSingleNode(CTLProvider.Prp.CStr("RWViewDescriptor/DictName")));
-      	GlobalMain.__CLA_CVar_glo_dictionary_queue.__CLA_RECORD.oldDCTPath.Assign(((string)(dct.InnerText)));
-      	GlobalMain.__CLA_CVar_glo_dictionary_queue.__CLA_RECORD.newDCTPath.Assign("");
-      	RTLProcs.GET((CQueue)GlobalMain.__CLA_CVar_glo_dictionary_queue, GlobalMain.__CLA_CVar_glo_dictionary_queue.__CLA_RECORD.oldDCTPath);
-      	if (RTLSupport.CastNumToBool(((double)(RTLProcs.ERRORCODE()))))
+      	if ( (  dct != null) )
       	{
-      		RTLProcs.ADD((CQueue)GlobalMain.__CLA_CVar_glo_dictionary_queue, 1);
+      		GlobalMain.__CLA_CVar_glo_dictionary_queue.__CLA_RECORD.oldDCTPath.Assign(((string)(dct.InnerText)));
+      		GlobalMain.__CLA_CVar_glo_dictionary_queue.__CLA_RECORD.newDCTPath.Assign("");
+      		RTLProcs.GET((CQueue)GlobalMain.__CLA_CVar_glo_dictionary_queue, GlobalMain.__CLA_CVar_glo_dictionary_queue.__CLA_RECORD.oldDCTPath);
+      		if (RTLSupport.CastNumToBool(((double)(RTLProcs.ERRORCODE()))))
+      		{
+      			RTLProcs.ADD((CQueue)GlobalMain.__CLA_CVar_glo_dictionary_queue, 1);
+      		}
       	}
       	/* Paths */
       	XmlNodeList paths = (xml.SelectNodes(CTLProvider.Prp.CStr("RWViewDescriptor/FilePaths/RWPath/Path")));
@@ -358,6 +363,7 @@ namespace RWLibrarian
       System.IO.File.Move(GlobalMain.glo_library_name, ((string)(GlobalMain.glo_library_name + CTLProvider.Prp.CStr(".Backup_") + RTLProcs.FORMAT(((double)(RTLProcs.TODAY())), "@D012") + CTLProvider.Prp.CStr("_") + RTLProcs.FORMAT(((double)(RTLProcs.CLOCK())), "@T5"))));
       /* and save the new Library */
       System.IO.File.Copy(((string)(System.IO.Directory.GetCurrentDirectory()) + CTLProvider.Prp.CStr("\\empty.repxl")), GlobalMain.glo_library_name);
+      GlobalMain.glo_Report_Library = DevExpress.XtraReports.UI.ReportLibrary.LoadRepxLibrary(GlobalMain.glo_library_name);
       if (this.Create_EmptyREPXL())
       {
       	System.Windows.Forms.MessageBox.Show("Unable to create empty REPXL file", "RW Librarian", (System.Windows.Forms.MessageBoxButtons)(RTLSupport.CastStringToLong("")));
@@ -477,7 +483,7 @@ namespace RWLibrarian
       	progressBar1.Increment(1);
       	System.Windows.Forms.Application.DoEvents();
       }
-      if ( (  newcombineexists) ) 
+      if ( (  newcombineexists) & (  qcmbtcount > 0) ) 
       {
       	combiner_rls.IsDirty = true;
       	combiner_rls.Save();

@@ -44,10 +44,11 @@ namespace RWLibrarian.Tests
             Directory.Delete(m_folder, true);
         }
 
+        // A report without a dictionary where dct is null.
         private static string Report(string name, string dct, params string[] paths)
         {
-            return "<LibraryItem Name=\"" + name + "\"><XtraReport Name=\"" + name + "\"><DataAdapter><XmlViewDescriptor><RWViewDescriptor><DictName>" + dct
-                + "</DictName><FilePaths>" + string.Concat(paths.Select(p => "<RWPath><Path>" + p + "</Path></RWPath>"))
+            return "<LibraryItem Name=\"" + name + "\"><XtraReport Name=\"" + name + "\"><DataAdapter><XmlViewDescriptor><RWViewDescriptor>"
+                + (dct == null ? "" : "<DictName>" + dct + "</DictName>") + "<FilePaths>" + string.Concat(paths.Select(p => "<RWPath><Path>" + p + "</Path></RWPath>"))
                 + "</FilePaths></RWViewDescriptor></XmlViewDescriptor></DataAdapter></XtraReport></LibraryItem>";
         }
 
@@ -128,11 +129,12 @@ namespace RWLibrarian.Tests
         [Fact]
         public void SelectLibrary_ListsEachFolderDictionaryAndReportOnce()
         {
+            File.WriteAllText(m_library, File.ReadAllText(m_library).Replace("</LibraryItems>", Report("Notes", null, @"C:\Data\notes.tps") + "</LibraryItems>"));
             SelectLibrary();
 
             Assert.Equal(2, GlobalMain.__CLA_CVar_glo_filepaths_queue.Count());
             Assert.Equal(2, GlobalMain.__CLA_CVar_glo_dictionary_queue.Count());
-            Assert.Equal(new[] { "Customers", "Invoices", "Ledger" }, GlobalMain.__CLA_CVar_glo_report_queue.Select(r => r.ReportName.ToString().Trim()));
+            Assert.Equal(new[] { "Customers", "Invoices", "Ledger", "Notes" }, GlobalMain.__CLA_CVar_glo_report_queue.Select(r => r.ReportName.ToString().Trim()));
             Assert.True(Control<Button>("btn_PathChange").Enabled);
         }
 
@@ -143,6 +145,7 @@ namespace RWLibrarian.Tests
             SelectLibrary();
             Edit("dg_file_paths", "Data\\", 1, @"D:\NewData\");
             Edit("dg_dct_paths", "sales.dct", 1, @"E:\Dct\sales2.dct");
+            Edit("dg_split_combine", "Ledger", 1, true);
             Edit("dg_split_combine", "Ledger", 0, "GeneralLedger");
 
             Assert.Equal(new[] { "4 Path changes made" }, Answering(() => m_form.Btn_PathChange_Click(null, EventArgs.Empty)));
@@ -153,6 +156,17 @@ namespace RWLibrarian.Tests
             Assert.Matches(@"\.Backup_\d{8}_\d{6}$", backup);
             Assert.Equal(original, File.ReadAllText(backup));
             Assert.Empty(GlobalMain.__CLA_CVar_glo_filepaths_queue);
+
+            // A second run, after the backup's second has passed, starts from the saved library.
+            System.Threading.Thread.Sleep(1000);
+            Edit("dg_dct_paths", "accounts.dct", 1, @"F:\Dct\accounts2.dct");
+            Assert.Equal(new[] { "1 Path changes made" }, Answering(() => m_form.Btn_PathChange_Click(null, EventArgs.Empty)));
+            Assert.Equal(new[] { @"D:\NewData\customer.tps", @"D:\NewData\invoice.tps", @"C:\Archive\old.tps", @"C:\Archive\ledger.tps" }, Saved("Sales.repxl", "//Path"));
+            Assert.Equal(new[] { @"E:\Dct\sales2.dct", @"E:\Dct\sales2.dct", @"F:\Dct\accounts2.dct" }, Saved("Sales.repxl", "//DictName"));
+
+            // Selected again, the library comes up with nothing ticked.
+            SelectLibrary();
+            Assert.Equal(new[] { false, false, false }, Ticks());
         }
 
         [Fact]
@@ -172,12 +186,14 @@ namespace RWLibrarian.Tests
         public void Split_WritesEachTickedReportUnderItsNameOverAnOldOne()
         {
             File.WriteAllText(Path.Combine(m_folder, "Invoices.repx"), "old");
+            File.WriteAllText(Path.Combine(m_folder, "Combined.repxl"), "kept");
             SelectLibrary();
             Edit("dg_split_combine", "Invoices", 1, true);
 
             Assert.Equal(new[] { "1 Report was Split to an REPX file" }, SplitOrCombine());
             Assert.Equal(new[] { @"C:\Data\invoice.tps", @"C:\Archive\old.tps" }, Saved("Invoices.repx", "/XtraReport[@Name='Invoices']//Path"));
             Assert.Equal(new[] { false, false, false }, Ticks());
+            Assert.Equal("kept", File.ReadAllText(Path.Combine(m_folder, "Combined.repxl")));
         }
 
         [Fact]
