@@ -244,12 +244,6 @@ namespace Clarion
             return value != 0;
         }
 
-        public static int CastStringToLong(string value)
-        {
-            int result;
-            return int.TryParse(value, out result) ? result : 0;
-        }
-
         public static void ModOffset(ref uint offset, int size)
         {
             offset += (uint)size;

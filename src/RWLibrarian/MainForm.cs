@@ -227,7 +227,7 @@ namespace RWLibrarian
       		char endstring = checkstring[((int)(checkstring.Length - 1))];
       		if ((endstring.ToString().TrimEnd(' ')) != ("\\".TrimEnd(' '))) 
       		{
-      			System.Windows.Forms.MessageBox.Show("End character of all NewPaths MUST be \\ ", "RW Librarian", (System.Windows.Forms.MessageBoxButtons)(RTLSupport.CastStringToLong("")));
+      			System.Windows.Forms.MessageBox.Show("End character of all NewPaths MUST be \\ ", "RW Librarian", System.Windows.Forms.MessageBoxButtons.OK);
       			return ;
       		}
       	}
@@ -366,7 +366,7 @@ namespace RWLibrarian
       GlobalMain.glo_Report_Library = DevExpress.XtraReports.UI.ReportLibrary.LoadRepxLibrary(GlobalMain.glo_library_name);
       if (this.Create_EmptyREPXL())
       {
-      	System.Windows.Forms.MessageBox.Show("Unable to create empty REPXL file", "RW Librarian", (System.Windows.Forms.MessageBoxButtons)(RTLSupport.CastStringToLong("")));
+      	System.Windows.Forms.MessageBox.Show("Unable to create empty REPXL file", "RW Librarian", System.Windows.Forms.MessageBoxButtons.OK);
       	this.Close();
       }
       lbl_progress.Visible = false;
@@ -376,7 +376,7 @@ namespace RWLibrarian
       dg_file_paths.DataSource = ((object)(null));
       /* Reset to start of progress bar */
       progressBar1.Value = 0;
-      System.Windows.Forms.MessageBox.Show(((string)(CTLProvider.Prp.CStr(changecount) + CTLProvider.Prp.CStr(" Path changes made"))), "RW Librarian", (System.Windows.Forms.MessageBoxButtons)(RTLSupport.CastStringToLong("")));
+      System.Windows.Forms.MessageBox.Show(((string)(CTLProvider.Prp.CStr(changecount) + CTLProvider.Prp.CStr(" Path changes made"))), "RW Librarian", System.Windows.Forms.MessageBoxButtons.OK);
     }
 
     [NonProc()]
@@ -384,7 +384,7 @@ namespace RWLibrarian
     {
       if (Create_EmptyREPXL())
       {
-      	System.Windows.Forms.MessageBox.Show("Unable to create empty REPXL file", "RW Librarian", (System.Windows.Forms.MessageBoxButtons)(RTLSupport.CastStringToLong("")));
+      	System.Windows.Forms.MessageBox.Show("Unable to create empty REPXL file", "RW Librarian", System.Windows.Forms.MessageBoxButtons.OK);
       	this.Close();
       	return ;
       }
@@ -432,7 +432,7 @@ namespace RWLibrarian
       
       if ( Create_EmptyREPXL() ) 
       {
-      	System.Windows.Forms.MessageBox.Show("Unable to Create Combined Library", "RWLibrarian", (System.Windows.Forms.MessageBoxButtons)(RTLSupport.CastStringToLong("")));
+      	System.Windows.Forms.MessageBox.Show("Unable to Create Combined Library", "RWLibrarian", System.Windows.Forms.MessageBoxButtons.OK);
       	docombine = true;
       }
       else
@@ -498,7 +498,7 @@ namespace RWLibrarian
       /* re-initialise empty.repxl to continue running library functions */
       if ( Create_EmptyREPXL() ) 
       {
-      	System.Windows.Forms.MessageBox.Show("Unable to create empty REPXL file", "RW Librarian", (System.Windows.Forms.MessageBoxButtons)(RTLSupport.CastStringToLong("")));
+      	System.Windows.Forms.MessageBox.Show("Unable to create empty REPXL file", "RW Librarian", System.Windows.Forms.MessageBoxButtons.OK);
       }
       lbl_progress.Visible = false;
       progressBar1.Visible = false;
@@ -534,7 +534,7 @@ namespace RWLibrarian
       {
       	msg = "No Reports have been selected";
       }
-      System.Windows.Forms.MessageBox.Show(msg, "RW Librarian Split Combine", (System.Windows.Forms.MessageBoxButtons)(RTLSupport.CastStringToLong("")));
+      System.Windows.Forms.MessageBox.Show(msg, "RW Librarian Split Combine", System.Windows.Forms.MessageBoxButtons.OK);
     }
 
     [NonProc()]
