@@ -195,37 +195,6 @@ namespace Clarion
         object ICollection.SyncRoot => m_entries.SyncRoot;
     }
 
-    public class ClaDecimal
-    {
-        private readonly decimal m_value;
-
-        public ClaDecimal(int size, int places, decimal value)
-        {
-            m_value = value;
-        }
-
-        public static ClaDecimal operator /(ClaDecimal a, ClaDecimal b)
-        {
-            return new ClaDecimal(-1, -1, a.m_value / b.m_value);
-        }
-
-        public static explicit operator int(ClaDecimal value)
-        {
-            return (int)value.m_value;
-        }
-    }
-
-    public static class CTLProvider
-    {
-        public static class Prp
-        {
-            public static string CStr(object value)
-            {
-                return Convert.ToString(value);
-            }
-        }
-    }
-
     public static class RTLSupport
     {
         /// <summary>Clarion's string comparison, in which trailing spaces don't count.</summary>
@@ -237,11 +206,6 @@ namespace Clarion
         public static bool StringNotEqual(string a, string b)
         {
             return !StringEqual(a, b);
-        }
-
-        public static bool CastNumToBool(double value)
-        {
-            return value != 0;
         }
 
         public static void ModOffset(ref uint offset, int size)

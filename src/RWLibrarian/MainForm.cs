@@ -58,9 +58,9 @@ namespace RWLibrarian
       __CLA___ClaInit();  // Initialise cla global properties
 
       InitializeComponent();
-      dg_file_paths.PreferredColumnWidth = ((int)(new ClaDecimal(-1, -1, ((dg_file_paths.Width - 45))) / new ClaDecimal(-1, -1, 2)));
-      dg_dct_paths.PreferredColumnWidth = ((int)(new ClaDecimal(-1, -1, ((dg_dct_paths.Width - 45))) / new ClaDecimal(-1, -1, 2)));
-      dg_split_combine.PreferredColumnWidth = ((int)(new ClaDecimal(-1, -1, ((dg_split_combine.Width - 55))) / new ClaDecimal(-1, -1, 3)));
+      dg_file_paths.PreferredColumnWidth = (dg_file_paths.Width - 45) / 2;
+      dg_dct_paths.PreferredColumnWidth = (dg_dct_paths.Width - 45) / 2;
+      dg_split_combine.PreferredColumnWidth = (dg_split_combine.Width - 55) / 3;
     }
 
     private void __CLA___ClaInit()
@@ -75,10 +75,10 @@ namespace RWLibrarian
       DialogResult m1EqualResponse = DialogResult.None;
       ofd_settings.RestoreDirectory = true;
       ofd_settings.Filter = "Report Libary|*.repxl|All Files|*.*";
-      initialFolder = ((string)(RTLProcs.GETINI("Settings", "InitialFolder", "", ((string)(System.IO.Directory.GetCurrentDirectory())) + CTLProvider.Prp.CStr("\\Librarian.ini"))));
+      initialFolder = RTLProcs.GETINI("Settings", "InitialFolder", "", System.IO.Directory.GetCurrentDirectory() + "\\Librarian.ini");
       if (RTLSupport.StringEqual(initialFolder, ""))
       {
-      	initialFolder = ((string)(System.IO.Directory.GetCurrentDirectory()));
+      	initialFolder = System.IO.Directory.GetCurrentDirectory();
       }
       ofd_settings.InitialDirectory = initialFolder;
       m1EqualResponse = ofd_settings.ShowDialog();
@@ -88,8 +88,8 @@ namespace RWLibrarian
       	return;
       }
       btn_locate_library.Enabled = false;
-      initialFolder = System.IO.Path.GetDirectoryName(((string)(ofd_settings.FileName))) + CTLProvider.Prp.CStr("\\");
-      RTLProcs.PUTINI("Settings", "InitialFolder", initialFolder, ((string)(System.IO.Directory.GetCurrentDirectory())) + CTLProvider.Prp.CStr("\\Librarian.ini"));
+      initialFolder = System.IO.Path.GetDirectoryName(ofd_settings.FileName) + "\\";
+      RTLProcs.PUTINI("Settings", "InitialFolder", initialFolder, System.IO.Directory.GetCurrentDirectory() + "\\Librarian.ini");
       GlobalMain.glo_library_name = ofd_settings.FileName;
       GlobalMain.glo_output_path = initialFolder;
       tb_library.Text = ofd_settings.FileName;
@@ -105,21 +105,21 @@ namespace RWLibrarian
       RTLProcs.FREE((CQueue)GlobalMain.__CLA_CVar_glo_filepaths_queue);
       RTLProcs.FREE((CQueue)GlobalMain.__CLA_CVar_glo_dictionary_queue);
       RTLProcs.FREE((CQueue)GlobalMain.__CLA_CVar_glo_report_queue);
-      dg_file_paths.DataSource = ((object)(null));
-      dg_dct_paths.DataSource = ((object)(null));
-      dg_split_combine.DataSource = ((object)(null));
+      dg_file_paths.DataSource = null;
+      dg_dct_paths.DataSource = null;
+      dg_split_combine.DataSource = null;
       
       GlobalMain.glo_Report_Library =  DevExpress.XtraReports.UI.ReportLibrary.LoadRepxLibrary(GlobalMain.glo_library_name);
       if ( (  GlobalMain.glo_Report_Library.LibraryItems.Count > 0) )
       {
-      	progressBar1.Maximum = ((int)(new ClaDecimal(-1, 31, (GlobalMain.glo_Report_Library.LibraryItems.Count - 1))));
+      	progressBar1.Maximum = GlobalMain.glo_Report_Library.LibraryItems.Count - 1;
       }
       else
       {
       	progressBar1.Maximum = 0;
       }
       progressBar1.Step = 1;
-      lbl_progress.Text = CTLProvider.Prp.CStr("Filling Queues Please wait...");
+      lbl_progress.Text = "Filling Queues Please wait...";
       lbl_progress.Visible = true;
       progressBar1.Visible = true;
       i = 0;
@@ -127,7 +127,7 @@ namespace RWLibrarian
       int loopIndex1 = 1;
       for (; loopIndex1 >= 0 ? i <= loopVariable1 : i >= loopVariable1; i += loopIndex1)
       {
-      	GlobalMain.__CLA_CVar_glo_report_queue.__CLA_RECORD.ReportName.Assign(((string)(GlobalMain.glo_Report_Library.LibraryItems[((int)(i))].Name)));
+      	GlobalMain.__CLA_CVar_glo_report_queue.__CLA_RECORD.ReportName.Assign(GlobalMain.glo_Report_Library.LibraryItems[i].Name);
       	GlobalMain.__CLA_CVar_glo_report_queue.__CLA_RECORD.Combine = false;
       	GlobalMain.__CLA_CVar_glo_report_queue.__CLA_RECORD.Split = false;
       	RTLProcs.ADD((CQueue)GlobalMain.__CLA_CVar_glo_report_queue);
@@ -137,36 +137,36 @@ namespace RWLibrarian
       	report = new DevExpress.XtraReports.UI.XtraReport();
       	ms = new System.IO.MemoryStream();
       	sw = new System.IO.StreamWriter(ms);
-      	sw.Write(GlobalMain.glo_Report_Library.LibraryItems[((int)(i))].Report);
+      	sw.Write(GlobalMain.glo_Report_Library.LibraryItems[i].Report);
       	sw.Flush();
       	ms.Seek(0, System.IO.SeekOrigin.Begin);
       	report.LoadLayout(ms);
-      	DynFileAdapter da = ((DynFileAdapter)(report.DataAdapter));
+      	DynFileAdapter da = (DynFileAdapter)report.DataAdapter;
       	XmlDataDocument xml = new XmlDataDocument();
       	xml.LoadXml(da.XmlViewDescriptor);
       	/* Dictionary */
-      	XmlNode dct = (xml.SelectSingleNode(CTLProvider.Prp.CStr("RWViewDescriptor/DictName")));
+      	XmlNode dct = xml.SelectSingleNode("RWViewDescriptor/DictName");
       	if ( (  dct != null) )
       	{
-      		GlobalMain.__CLA_CVar_glo_dictionary_queue.__CLA_RECORD.oldDCTPath.Assign(((string)(dct.InnerText)));
+      		GlobalMain.__CLA_CVar_glo_dictionary_queue.__CLA_RECORD.oldDCTPath.Assign(dct.InnerText);
       		GlobalMain.__CLA_CVar_glo_dictionary_queue.__CLA_RECORD.newDCTPath.Assign("");
       		RTLProcs.GET((CQueue)GlobalMain.__CLA_CVar_glo_dictionary_queue, GlobalMain.__CLA_CVar_glo_dictionary_queue.__CLA_RECORD.oldDCTPath);
-      		if (RTLSupport.CastNumToBool(((double)(RTLProcs.ERRORCODE()))))
+      		if (RTLProcs.ERRORCODE() != 0)
       		{
       			RTLProcs.ADD((CQueue)GlobalMain.__CLA_CVar_glo_dictionary_queue, 1);
       		}
       	}
       	/* Paths */
-      	XmlNodeList paths = (xml.SelectNodes(CTLProvider.Prp.CStr("RWViewDescriptor/FilePaths/RWPath/Path")));
+      	XmlNodeList paths = xml.SelectNodes("RWViewDescriptor/FilePaths/RWPath/Path");
       	j = 0;
       	int loopVariable2 = ( (int)(paths.Count - 1));
       	short loopIndex2 = 1;
       	for (; loopIndex2 >= 0 ? j <= loopVariable2 : j >= loopVariable2; j += loopIndex2)
       	{
-      		GlobalMain.__CLA_CVar_glo_filepaths_queue.__CLA_RECORD.RWPath.Assign(((string)(((string)(System.IO.Path.GetDirectoryName(paths[((int)(j))].InnerText))) + CTLProvider.Prp.CStr("\\"))));
+      		GlobalMain.__CLA_CVar_glo_filepaths_queue.__CLA_RECORD.RWPath.Assign(System.IO.Path.GetDirectoryName(paths[j].InnerText) + "\\");
       		GlobalMain.__CLA_CVar_glo_filepaths_queue.__CLA_RECORD.NewPath.Assign("");
       		RTLProcs.GET((CQueue)GlobalMain.__CLA_CVar_glo_filepaths_queue, GlobalMain.__CLA_CVar_glo_filepaths_queue.__CLA_RECORD.RWPath);
-      		if (RTLSupport.CastNumToBool(((double)(RTLProcs.ERRORCODE()))))
+      		if (RTLProcs.ERRORCODE() != 0)
       		{
       			RTLProcs.ADD((CQueue)GlobalMain.__CLA_CVar_glo_filepaths_queue, 1);
       		}
@@ -174,18 +174,18 @@ namespace RWLibrarian
       	progressBar1.Increment(1);
       	System.Windows.Forms.Application.DoEvents();
       }
-      dg_file_paths.DataSource = ((object)(GlobalMain.__CLA_CVar_glo_filepaths_queue));
-      dg_dct_paths.DataSource = ((object)(GlobalMain.__CLA_CVar_glo_dictionary_queue));
-      dg_split_combine.DataSource = ((object)(GlobalMain.__CLA_CVar_glo_report_queue));
+      dg_file_paths.DataSource = GlobalMain.__CLA_CVar_glo_filepaths_queue;
+      dg_dct_paths.DataSource = GlobalMain.__CLA_CVar_glo_dictionary_queue;
+      dg_split_combine.DataSource = GlobalMain.__CLA_CVar_glo_report_queue;
       
       lbl_progress.Visible = false;
       progressBar1.Visible = false;
-      if ( RTLSupport.CastNumToBool(((double)(RTLProcs.RECORDS((CQueue)GlobalMain.__CLA_CVar_glo_filepaths_queue)))) )
+      if (RTLProcs.RECORDS((CQueue)GlobalMain.__CLA_CVar_glo_filepaths_queue) != 0)
       {
       	btn_PathChange.Enabled = true;
-      	dg_file_paths.CaptionText = CTLProvider.Prp.CStr("Set New Path to effect a change. Paths must end with the '\\' character");
-      	dg_dct_paths.CaptionText = CTLProvider.Prp.CStr("New DCT Path must be the full path to the dictionary. Path and/or DCT name can be changed");
-      	dg_split_combine.CaptionText = CTLProvider.Prp.CStr("Check Split to save Report to REPX using original Report name. Check Combine to create new library Combined.REPXL");
+      	dg_file_paths.CaptionText = "Set New Path to effect a change. Paths must end with the '\\' character";
+      	dg_dct_paths.CaptionText = "New DCT Path must be the full path to the dictionary. Path and/or DCT name can be changed";
+      	dg_split_combine.CaptionText = "Check Split to save Report to REPX using original Report name. Check Combine to create new library Combined.REPXL";
       }
       else
       {
@@ -221,11 +221,11 @@ namespace RWLibrarian
       for (; loopIndex1 >= 0 ? i <= loopVariable1 : i >= loopVariable1; i += loopIndex1)
       {
       	RTLProcs.GET((CQueue)GlobalMain.__CLA_CVar_glo_filepaths_queue, i);
-      	if (RTLSupport.StringNotEqual(((string)(RTLProcs.CLIP(((string)(GlobalMain.__CLA_CVar_glo_filepaths_queue.__CLA_RECORD.NewPath))))), ""))
+      	if (RTLSupport.StringNotEqual(RTLProcs.CLIP(GlobalMain.__CLA_CVar_glo_filepaths_queue.__CLA_RECORD.NewPath), ""))
       	{
-      		string checkstring = ((string)(RTLProcs.CLIP(((string)(GlobalMain.__CLA_CVar_glo_filepaths_queue.__CLA_RECORD.NewPath)))).ToString());
-      		char endstring = checkstring[((int)(checkstring.Length - 1))];
-      		if ((endstring.ToString().TrimEnd(' ')) != ("\\".TrimEnd(' '))) 
+      		string checkstring = RTLProcs.CLIP(GlobalMain.__CLA_CVar_glo_filepaths_queue.__CLA_RECORD.NewPath);
+      		char endstring = checkstring[checkstring.Length - 1];
+      		if (endstring != '\\')
       		{
       			System.Windows.Forms.MessageBox.Show("End character of all NewPaths MUST be \\ ", "RW Librarian", System.Windows.Forms.MessageBoxButtons.OK);
       			return ;
@@ -238,7 +238,7 @@ namespace RWLibrarian
       for (; loopIndex2 >= 0 ? i <= loopVariable2 : i >= loopVariable2; i += loopIndex2)
       {
       	RTLProcs.GET((CQueue)GlobalMain.__CLA_CVar_glo_filepaths_queue, i);
-      	if (RTLSupport.StringNotEqual(((string)(GlobalMain.__CLA_CVar_glo_filepaths_queue.__CLA_RECORD.NewPath)), ""))
+      	if (RTLSupport.StringNotEqual(GlobalMain.__CLA_CVar_glo_filepaths_queue.__CLA_RECORD.NewPath, ""))
       	{
       		z = true;
       		break;
@@ -250,7 +250,7 @@ namespace RWLibrarian
       for (; loopIndex3 >= 0 ? i <= loopVariable3 : i >= loopVariable3; i += loopIndex3)
       {
       	RTLProcs.GET((CQueue)GlobalMain.__CLA_CVar_glo_dictionary_queue, i);
-      	if (RTLSupport.StringNotEqual(((string)(GlobalMain.__CLA_CVar_glo_dictionary_queue.__CLA_RECORD.newDCTPath)), ""))
+      	if (RTLSupport.StringNotEqual(GlobalMain.__CLA_CVar_glo_dictionary_queue.__CLA_RECORD.newDCTPath, ""))
       	{
       		z = true;
       		break;
@@ -268,7 +268,7 @@ namespace RWLibrarian
       {
       	RTLProcs.GET((CQueue)GlobalMain.__CLA_CVar_glo_filepaths_queue, i);
       	/* Dictionary containing existing Paths and requested replacement paths - saves multiple loops after loading libary */
-      	pathlookup.Add(((string)(RTLProcs.CLIP(((string)(GlobalMain.__CLA_CVar_glo_filepaths_queue.__CLA_RECORD.RWPath)))).ToString()), ((string)(RTLProcs.CLIP(((string)(GlobalMain.__CLA_CVar_glo_filepaths_queue.__CLA_RECORD.NewPath)))).ToString()));
+      	pathlookup.Add(RTLProcs.CLIP(GlobalMain.__CLA_CVar_glo_filepaths_queue.__CLA_RECORD.RWPath), RTLProcs.CLIP(GlobalMain.__CLA_CVar_glo_filepaths_queue.__CLA_RECORD.NewPath));
       }
       i = 1;
       int loopVariable5 = ( (int)(RTLProcs.RECORDS((CQueue)GlobalMain.__CLA_CVar_glo_dictionary_queue)));
@@ -277,14 +277,14 @@ namespace RWLibrarian
       {
       	RTLProcs.GET((CQueue)GlobalMain.__CLA_CVar_glo_dictionary_queue, i);
       	/* Dictionary containing existing DCTs and requested replacement paths - saves multiple loops after loading libary */
-      	pathlookup.Add(((string)(RTLProcs.CLIP(((string)(GlobalMain.__CLA_CVar_glo_dictionary_queue.__CLA_RECORD.oldDCTPath)))).ToString()), ((string)(RTLProcs.CLIP(((string)(GlobalMain.__CLA_CVar_glo_dictionary_queue.__CLA_RECORD.newDCTPath)))).ToString()));
+      	pathlookup.Add(RTLProcs.CLIP(GlobalMain.__CLA_CVar_glo_dictionary_queue.__CLA_RECORD.oldDCTPath), RTLProcs.CLIP(GlobalMain.__CLA_CVar_glo_dictionary_queue.__CLA_RECORD.newDCTPath));
       }
       btn_PathChange.Enabled = false;
       btn_locate_library.Enabled = false;
-      DevExpress.XtraReports.UI.ReportLibrary NewLib = DevExpress.XtraReports.UI.ReportLibrary.LoadRepxLibrary(((string)(((string)(System.IO.Directory.GetCurrentDirectory())) + CTLProvider.Prp.CStr("\\empty.repxl"))));
+      DevExpress.XtraReports.UI.ReportLibrary NewLib = DevExpress.XtraReports.UI.ReportLibrary.LoadRepxLibrary(System.IO.Directory.GetCurrentDirectory() + "\\empty.repxl");
       progressBar1.Value = 0;
       
-      lbl_progress.Text = CTLProvider.Prp.CStr("Making Changes Please wait...");
+      lbl_progress.Text = "Making Changes Please wait...";
       lbl_progress.Visible = true;
       progressBar1.Visible = true;
       i = 0;
@@ -295,23 +295,23 @@ namespace RWLibrarian
       	report = new DevExpress.XtraReports.UI.XtraReport();
       	ms = new System.IO.MemoryStream();
       	sw = new System.IO.StreamWriter(ms);
-      	sw.Write(GlobalMain.glo_Report_Library.LibraryItems[((int)(i))].Report);
+      	sw.Write(GlobalMain.glo_Report_Library.LibraryItems[i].Report);
       	sw.Flush();
       	ms.Seek(0, System.IO.SeekOrigin.Begin);
       	report.LoadLayout(ms);
-      	da = ((DynFileAdapter)(report.DataAdapter));
+      	da = (DynFileAdapter)report.DataAdapter;
       	xml = new XmlDataDocument();
       	xml.LoadXml(da.XmlViewDescriptor);
       	/* Dictionary */
-      	dct = (xml.SelectSingleNode(CTLProvider.Prp.CStr("RWViewDescriptor/DictName")));
+      	dct = xml.SelectSingleNode("RWViewDescriptor/DictName");
       	if ( (  dct != null) )
       	{
       		string frompath_dct = "";
       		string topath_dct = "";
-      		frompath_dct = ((string)(dct.InnerText));
+      		frompath_dct = dct.InnerText;
       		if (pathlookup.ContainsKey(frompath_dct))
       		{
-      			topath_dct = ((string)(pathlookup[frompath_dct]));
+      			topath_dct = pathlookup[frompath_dct];
       		}
       		if (RTLSupport.StringNotEqual(topath_dct, ""))
       		{
@@ -320,38 +320,38 @@ namespace RWLibrarian
       		}
       	}
       	/* Paths */
-      	paths = (xml.SelectNodes(CTLProvider.Prp.CStr("RWViewDescriptor/FilePaths/RWPath/Path")));
+      	paths = xml.SelectNodes("RWViewDescriptor/FilePaths/RWPath/Path");
       	j = 0;
       	int loopVariable7 = ( (int)(paths.Count - 1));
       	short loopIndex7 = 1;
       	for (; loopIndex7 >= 0 ? j <= loopVariable7 : j >= loopVariable7; j += loopIndex7)
       	{
       		string frompath = "";
-      		frompath = ((string)(System.IO.Path.GetDirectoryName(paths[((int)(j))].InnerText)));
+      		frompath = System.IO.Path.GetDirectoryName(paths[j].InnerText);
       		if (RTLSupport.StringNotEqual(frompath, ""))
       		{
-      			frompath = ((string)(frompath + CTLProvider.Prp.CStr("\\")));
+      			frompath = frompath + "\\";
       		}
       		string topath = "";
       		if (pathlookup.ContainsKey(frompath))
       		{
-      			topath = ((string)(pathlookup[frompath]));
+      			topath = pathlookup[frompath];
       		}
       		if (RTLSupport.StringNotEqual(topath, ""))
       		{
       			string filename = "";
-      			filename = ((string)(System.IO.Path.GetFileName(((string)(paths[((int)(j))].InnerText)))));
-      			paths[((int)(j))].InnerText = ((string)(topath + filename));
+      			filename = System.IO.Path.GetFileName(paths[j].InnerText);
+      			paths[j].InnerText = topath + filename;
       			changecount += 1;
       		}
       	}
-      	da.XmlViewDescriptor = ((string)(xml.InnerXml));
-      	report.DataAdapter = ((object)(da));
+      	da.XmlViewDescriptor = xml.InnerXml;
+      	report.DataAdapter = da;
       	/* If required, set new Name for renamed reports */
-      	RTLProcs.GET((CQueue)GlobalMain.__CLA_CVar_glo_report_queue, ((int)(i + 1)));
-      	if (!RTLSupport.CastNumToBool(((double)(RTLProcs.ERRORCODE())))) 
+      	RTLProcs.GET((CQueue)GlobalMain.__CLA_CVar_glo_report_queue, i + 1);
+      	if (RTLProcs.ERRORCODE() == 0)
       	{
-      		report.Name = ((string)(RTLProcs.CLIP(((string)(GlobalMain.__CLA_CVar_glo_report_queue.__CLA_RECORD.ReportName)))).ToString());
+      		report.Name = RTLProcs.CLIP(GlobalMain.__CLA_CVar_glo_report_queue.__CLA_RECORD.ReportName);
       	}
       	NewLib.AddReport(report);
       	progressBar1.Increment(1);
@@ -360,9 +360,9 @@ namespace RWLibrarian
       NewLib.IsDirty = true;
       NewLib.Save();
       /* Backup existing Library */
-      System.IO.File.Move(GlobalMain.glo_library_name, ((string)(GlobalMain.glo_library_name + CTLProvider.Prp.CStr(".Backup_") + RTLProcs.FORMAT(((double)(RTLProcs.TODAY())), "@D012") + CTLProvider.Prp.CStr("_") + RTLProcs.FORMAT(((double)(RTLProcs.CLOCK())), "@T5"))));
+      System.IO.File.Move(GlobalMain.glo_library_name, GlobalMain.glo_library_name + ".Backup_" + RTLProcs.FORMAT(RTLProcs.TODAY(), "@D012") + "_" + RTLProcs.FORMAT(RTLProcs.CLOCK(), "@T5"));
       /* and save the new Library */
-      System.IO.File.Copy(((string)(System.IO.Directory.GetCurrentDirectory()) + CTLProvider.Prp.CStr("\\empty.repxl")), GlobalMain.glo_library_name);
+      System.IO.File.Copy(System.IO.Directory.GetCurrentDirectory() + "\\empty.repxl", GlobalMain.glo_library_name);
       GlobalMain.glo_Report_Library = DevExpress.XtraReports.UI.ReportLibrary.LoadRepxLibrary(GlobalMain.glo_library_name);
       if (this.Create_EmptyREPXL())
       {
@@ -373,10 +373,10 @@ namespace RWLibrarian
       progressBar1.Visible = false;
       btn_locate_library.Enabled = true;
       RTLProcs.FREE((CQueue)GlobalMain.__CLA_CVar_glo_filepaths_queue);
-      dg_file_paths.DataSource = ((object)(null));
+      dg_file_paths.DataSource = null;
       /* Reset to start of progress bar */
       progressBar1.Value = 0;
-      System.Windows.Forms.MessageBox.Show(((string)(CTLProvider.Prp.CStr(changecount) + CTLProvider.Prp.CStr(" Path changes made"))), "RW Librarian", System.Windows.Forms.MessageBoxButtons.OK);
+      System.Windows.Forms.MessageBox.Show(changecount + " Path changes made", "RW Librarian", System.Windows.Forms.MessageBoxButtons.OK);
     }
 
     [NonProc()]
@@ -394,18 +394,18 @@ namespace RWLibrarian
     public bool Create_EmptyREPXL()
     {
       /* Ensure there is an empty General Repxl file to use when one contains no reports - empty.repxl */
-      System.IO.File.Delete(((string)(System.IO.Directory.GetCurrentDirectory()) + CTLProvider.Prp.CStr("\\empty.repxl")));
+      System.IO.File.Delete(System.IO.Directory.GetCurrentDirectory() + "\\empty.repxl");
       System.IO.StreamWriter blankfile = null;
-      string blankpath = ((string)(System.IO.Directory.GetCurrentDirectory()) + CTLProvider.Prp.CStr("\\empty.repxl"));
+      string blankpath = System.IO.Directory.GetCurrentDirectory() + "\\empty.repxl";
       btn_PathChange.Enabled = false;
       blankfile = new System.IO.StreamWriter(blankpath);
-      blankfile.WriteLine(CTLProvider.Prp.CStr("<?xml version=\"1.0\"?>"));
-      blankfile.WriteLine(CTLProvider.Prp.CStr("<ReportLibrary xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\">"));
-      blankfile.WriteLine(CTLProvider.Prp.CStr("  <LibraryItems />"));
-      blankfile.WriteLine(CTLProvider.Prp.CStr("  <Externals />"));
-      blankfile.WriteLine(CTLProvider.Prp.CStr("</ReportLibrary>"));
+      blankfile.WriteLine("<?xml version=\"1.0\"?>");
+      blankfile.WriteLine("<ReportLibrary xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\">");
+      blankfile.WriteLine("  <LibraryItems />");
+      blankfile.WriteLine("  <Externals />");
+      blankfile.WriteLine("</ReportLibrary>");
       blankfile.Close();
-      if (!(System.IO.File.Exists(((string)(System.IO.Directory.GetCurrentDirectory()) + CTLProvider.Prp.CStr("\\empty.repxl")))))
+      if (!System.IO.File.Exists(System.IO.Directory.GetCurrentDirectory() + "\\empty.repxl"))
       {
       	return true;
       }
@@ -437,12 +437,12 @@ namespace RWLibrarian
       }
       else
       {
-      	combiner_rls = DevExpress.XtraReports.UI.ReportLibrary.LoadRepxLibrary(((string)(((string)(System.IO.Directory.GetCurrentDirectory())) + CTLProvider.Prp.CStr("\\empty.repxl"))));
+      	combiner_rls = DevExpress.XtraReports.UI.ReportLibrary.LoadRepxLibrary(System.IO.Directory.GetCurrentDirectory() + "\\empty.repxl");
       	newcombineexists = true;
       }
       progressBar1.Value = 0;
       
-      lbl_progress.Text = CTLProvider.Prp.CStr("Splitting or Combining Reports...");
+      lbl_progress.Text = "Splitting or Combining Reports...";
       lbl_progress.Visible = true;
       progressBar1.Visible = true;
       i = 0;
@@ -450,22 +450,22 @@ namespace RWLibrarian
       int loopIndex1 = 1;
       for (; loopIndex1 >= 0 ? i <= loopVariable1 : i >= loopVariable1; i += loopIndex1)
       {
-      	RTLProcs.GET((CQueue)GlobalMain.__CLA_CVar_glo_report_queue, ((int)(i + 1)));
+      	RTLProcs.GET((CQueue)GlobalMain.__CLA_CVar_glo_report_queue, i + 1);
       	if ( (  GlobalMain.__CLA_CVar_glo_report_queue.__CLA_RECORD.Split) ) 
       	{
       		report = new DevExpress.XtraReports.UI.XtraReport();
       		ms = new System.IO.MemoryStream();
       		sw = new System.IO.StreamWriter(ms);
-      		sw.Write(GlobalMain.glo_Report_Library.LibraryItems[((int)(i))].Report);
+      		sw.Write(GlobalMain.glo_Report_Library.LibraryItems[i].Report);
       		sw.Flush();
       		ms.Seek(0, System.IO.SeekOrigin.Begin);
       		report.LoadLayout(ms);
-      		report.Name = ((string)(RTLProcs.CLIP(((string)(GlobalMain.__CLA_CVar_glo_report_queue.__CLA_RECORD.ReportName)))).ToString());
-      		if (System.IO.File.Exists(((string)(GlobalMain.glo_output_path + report.Name)) + CTLProvider.Prp.CStr(".repx")))
+      		report.Name = RTLProcs.CLIP(GlobalMain.__CLA_CVar_glo_report_queue.__CLA_RECORD.ReportName);
+      		if (System.IO.File.Exists(GlobalMain.glo_output_path + report.Name + ".repx"))
       		{
-      			System.IO.File.Delete(((string)(GlobalMain.glo_output_path + report.Name)) + CTLProvider.Prp.CStr(".repx"));
+      			System.IO.File.Delete(GlobalMain.glo_output_path + report.Name + ".repx");
       		}
-      		report.SaveLayout(((string)(GlobalMain.glo_output_path + report.Name)) + CTLProvider.Prp.CStr(".repx"));
+      		report.SaveLayout(GlobalMain.glo_output_path + report.Name + ".repx");
       		qspltcount += 1;
       	}
       	if ( (  GlobalMain.__CLA_CVar_glo_report_queue.__CLA_RECORD.Combine) & (  !docombine) ) 
@@ -473,7 +473,7 @@ namespace RWLibrarian
       		report = new DevExpress.XtraReports.UI.XtraReport();
       		ms = new System.IO.MemoryStream();
       		sw = new System.IO.StreamWriter(ms);
-      		sw.Write(GlobalMain.glo_Report_Library.LibraryItems[((int)(i))].Report);
+      		sw.Write(GlobalMain.glo_Report_Library.LibraryItems[i].Report);
       		sw.Flush();
       		ms.Seek(0, System.IO.SeekOrigin.Begin);
       		report.LoadLayout(ms);
@@ -488,12 +488,12 @@ namespace RWLibrarian
       	combiner_rls.IsDirty = true;
       	combiner_rls.Save();
       	/* Delete existing Combined Library in working folder */
-      	if (System.IO.File.Exists(((string)(GlobalMain.glo_output_path + CTLProvider.Prp.CStr("Combined.repxl")))))
+      	if (System.IO.File.Exists(GlobalMain.glo_output_path + "Combined.repxl"))
       	{
-      		System.IO.File.Delete(((string)(GlobalMain.glo_output_path + CTLProvider.Prp.CStr("Combined.repxl"))));
+      		System.IO.File.Delete(GlobalMain.glo_output_path + "Combined.repxl");
       	}
       	/* and replace it with the saved combined library */
-      	System.IO.File.Copy(((string)(System.IO.Directory.GetCurrentDirectory()) + CTLProvider.Prp.CStr("\\empty.repxl")), ((string)(GlobalMain.glo_output_path + CTLProvider.Prp.CStr("Combined.repxl"))));
+      	System.IO.File.Copy(System.IO.Directory.GetCurrentDirectory() + "\\empty.repxl", GlobalMain.glo_output_path + "Combined.repxl");
       }
       /* re-initialise empty.repxl to continue running library functions */
       if ( Create_EmptyREPXL() ) 
@@ -508,26 +508,26 @@ namespace RWLibrarian
       {
       	if ( (  qspltcount == 1) ) 
       	{
-      		msg = ((string)(CTLProvider.Prp.CStr(qspltcount) + CTLProvider.Prp.CStr(" Report was Split to an REPX file")));
+      		msg = qspltcount + " Report was Split to an REPX file";
       	}
       	else
       	{
-      		msg = ((string)(CTLProvider.Prp.CStr(qspltcount) + CTLProvider.Prp.CStr(" Reports were Split to REPX files")));
+      		msg = qspltcount + " Reports were Split to REPX files";
       	}
       }
       if (qcmbtcount > 0) 
       {
       	if (RTLSupport.StringNotEqual(msg, "")) 
       	{
-      		msg = ((string)(msg + CTLProvider.Prp.CStr("\r\n\r\n")));
+      		msg = msg + "\r\n\r\n";
       	}
       	if ( (  qcmbtcount == 1) ) 
       	{
-      		msg = (msg + ((string)(CTLProvider.Prp.CStr(qcmbtcount) + CTLProvider.Prp.CStr(" Report was Combined into Combined.REPXL Library"))));
+      		msg = msg + qcmbtcount + " Report was Combined into Combined.REPXL Library";
       	}
       	else
       	{
-      		msg = (msg + ((string)(CTLProvider.Prp.CStr(qcmbtcount) + CTLProvider.Prp.CStr(" Reports were Combined into Combined.REPXL Library"))));
+      		msg = msg + qcmbtcount + " Reports were Combined into Combined.REPXL Library";
       	}
       }
       if ( (  qspltcount == 0) & (  qcmbtcount == 0) ) 
@@ -547,7 +547,7 @@ namespace RWLibrarian
       for (; loopIndex1 >= 0 ? i <= loopVariable1 : i >= loopVariable1; i += loopIndex1)
       {
       	RTLProcs.GET((CQueue)GlobalMain.__CLA_CVar_glo_report_queue, i);
-      	if (!RTLSupport.CastNumToBool(((double)(RTLProcs.ERRORCODE())))) 
+      	if (RTLProcs.ERRORCODE() == 0)
       	{
       		GlobalMain.__CLA_CVar_glo_report_queue.__CLA_RECORD.Combine = false;
       		GlobalMain.__CLA_CVar_glo_report_queue.__CLA_RECORD.Split = false;
@@ -563,13 +563,13 @@ namespace RWLibrarian
       /* Disable button if Split tab selected */
       if (tabControl1.SelectedTab == tp_split_combine) 
       {
-      	if ( RTLSupport.CastNumToBool(((double)(RTLProcs.RECORDS((CQueue)GlobalMain.__CLA_CVar_glo_report_queue)))) ) 
+      	if (RTLProcs.RECORDS((CQueue)GlobalMain.__CLA_CVar_glo_report_queue) != 0)
       	{
       		btn_PathChange.Enabled = false;
       		return ;
       	}
       }
-      if ( RTLSupport.CastNumToBool(((double)(RTLProcs.RECORDS((CQueue)GlobalMain.__CLA_CVar_glo_report_queue)))) ) 
+      if (RTLProcs.RECORDS((CQueue)GlobalMain.__CLA_CVar_glo_report_queue) != 0)
       {
       	btn_PathChange.Enabled = true;
       }
