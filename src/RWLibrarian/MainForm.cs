@@ -72,7 +72,7 @@ namespace RWLibrarian
     {
       string initialFolder = "";
       OpenFileDialog ofd_settings = new OpenFileDialog();
-      DialogResult m1EqualResponse = DialogResult.None;
+      DialogResult response = DialogResult.None;
       ofd_settings.RestoreDirectory = true;
       ofd_settings.Filter = "Report Libary|*.repxl|All Files|*.*";
       initialFolder = RTLProcs.GETINI("Settings", "InitialFolder", "", System.IO.Directory.GetCurrentDirectory() + "\\Librarian.ini");
@@ -81,9 +81,8 @@ namespace RWLibrarian
       	initialFolder = System.IO.Directory.GetCurrentDirectory();
       }
       ofd_settings.InitialDirectory = initialFolder;
-      m1EqualResponse = ofd_settings.ShowDialog();
-      DialogResult m2Decision = m1EqualResponse;
-      if (m2Decision != DialogResult.OK) 
+      response = ofd_settings.ShowDialog();
+      if (response != DialogResult.OK)
       {
       	return;
       }
@@ -93,12 +92,12 @@ namespace RWLibrarian
       GlobalMain.glo_library_name = ofd_settings.FileName;
       GlobalMain.glo_output_path = initialFolder;
       tb_library.Text = ofd_settings.FileName;
-      Fill_FilePaths_Queue();
+      Fill_Queues();
       btn_locate_library.Enabled = true;
     }
 
     [NonProc()]
-    private void Fill_FilePaths_Queue()
+    private void Fill_Queues()
     {
       int i = 0;
       short j = 0;
@@ -212,7 +211,7 @@ namespace RWLibrarian
       XmlDataDocument xml = null;
       XmlNodeList paths = null;
       XmlNode dct = null;
-      bool z = false;
+      bool changesrequested = false;
       short changecount = 0;
       /* Check that all 'new paths' end with \ */
       i = 1;
@@ -224,8 +223,8 @@ namespace RWLibrarian
       	if (RTLSupport.StringNotEqual(RTLProcs.CLIP(GlobalMain.__CLA_CVar_glo_filepaths_queue.__CLA_RECORD.NewPath), ""))
       	{
       		string checkstring = RTLProcs.CLIP(GlobalMain.__CLA_CVar_glo_filepaths_queue.__CLA_RECORD.NewPath);
-      		char endstring = checkstring[checkstring.Length - 1];
-      		if (endstring != '\\')
+      		char endchar = checkstring[checkstring.Length - 1];
+      		if (endchar != '\\')
       		{
       			System.Windows.Forms.MessageBox.Show("End character of all NewPaths MUST be \\ ", "RW Librarian", System.Windows.Forms.MessageBoxButtons.OK);
       			return ;
@@ -240,7 +239,7 @@ namespace RWLibrarian
       	RTLProcs.GET((CQueue)GlobalMain.__CLA_CVar_glo_filepaths_queue, i);
       	if (RTLSupport.StringNotEqual(GlobalMain.__CLA_CVar_glo_filepaths_queue.__CLA_RECORD.NewPath, ""))
       	{
-      		z = true;
+      		changesrequested = true;
       		break;
       	}
       }
@@ -252,11 +251,11 @@ namespace RWLibrarian
       	RTLProcs.GET((CQueue)GlobalMain.__CLA_CVar_glo_dictionary_queue, i);
       	if (RTLSupport.StringNotEqual(GlobalMain.__CLA_CVar_glo_dictionary_queue.__CLA_RECORD.newDCTPath, ""))
       	{
-      		z = true;
+      		changesrequested = true;
       		break;
       	}
       }
-      if (!z) 
+      if (!changesrequested)
       {
       	return ;
       }
@@ -419,13 +418,13 @@ namespace RWLibrarian
       System.IO.StreamWriter sw = null;
       DevExpress.XtraReports.UI.XtraReport report = null;
       int i = 0;
-      bool docombine = false;
+      bool cannotcombine = false;
       DevExpress.XtraReports.UI.ReportLibrary combiner_rls = null;
       bool newcombineexists = false;
       short qspltcount = 0;
       short qcmbtcount = 0;
       newcombineexists = false;
-      docombine = false;
+      cannotcombine = false;
       combiner_rls = null;
       qspltcount = 0;
       qcmbtcount = 0;
@@ -433,7 +432,7 @@ namespace RWLibrarian
       if ( Create_EmptyREPXL() ) 
       {
       	System.Windows.Forms.MessageBox.Show("Unable to Create Combined Library", "RWLibrarian", System.Windows.Forms.MessageBoxButtons.OK);
-      	docombine = true;
+      	cannotcombine = true;
       }
       else
       {
@@ -468,7 +467,7 @@ namespace RWLibrarian
       		report.SaveLayout(GlobalMain.glo_output_path + report.Name + ".repx");
       		qspltcount += 1;
       	}
-      	if ( (  GlobalMain.__CLA_CVar_glo_report_queue.__CLA_RECORD.Combine) & (  !docombine) ) 
+      	if (GlobalMain.__CLA_CVar_glo_report_queue.__CLA_RECORD.Combine && !cannotcombine)
       	{
       		report = new DevExpress.XtraReports.UI.XtraReport();
       		ms = new System.IO.MemoryStream();

@@ -62,7 +62,7 @@ namespace RWLibrarian.Tests
         {
             GlobalMain.glo_library_name = m_library;
             GlobalMain.glo_output_path = m_folder + "\\";
-            typeof(MainForm).GetMethod("Fill_FilePaths_Queue", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(m_form, null);
+            typeof(MainForm).GetMethod("Fill_Queues", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(m_form, null);
         }
 
         // Types value into a column of the grid's row whose first column ends with key, as a user's edit does.
