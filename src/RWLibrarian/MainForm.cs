@@ -122,9 +122,7 @@ namespace RWLibrarian
       lbl_progress.Visible = true;
       progressBar1.Visible = true;
       i = 0;
-      int loopVariable1 = ( (int)(GlobalMain.glo_Report_Library.LibraryItems.Count - 1));
-      int loopIndex1 = 1;
-      for (; loopIndex1 >= 0 ? i <= loopVariable1 : i >= loopVariable1; i += loopIndex1)
+      for (; i < GlobalMain.glo_Report_Library.LibraryItems.Count; i++)
       {
       	GlobalMain.__CLA_CVar_glo_report_queue.__CLA_RECORD.ReportName.Assign(GlobalMain.glo_Report_Library.LibraryItems[i].Name);
       	GlobalMain.__CLA_CVar_glo_report_queue.__CLA_RECORD.Combine = false;
@@ -158,9 +156,7 @@ namespace RWLibrarian
       	/* Paths */
       	XmlNodeList paths = xml.SelectNodes("RWViewDescriptor/FilePaths/RWPath/Path");
       	j = 0;
-      	int loopVariable2 = ( (int)(paths.Count - 1));
-      	short loopIndex2 = 1;
-      	for (; loopIndex2 >= 0 ? j <= loopVariable2 : j >= loopVariable2; j += loopIndex2)
+      	for (; j < paths.Count; j++)
       	{
       		GlobalMain.__CLA_CVar_glo_filepaths_queue.__CLA_RECORD.RWPath.Assign(System.IO.Path.GetDirectoryName(paths[j].InnerText) + "\\");
       		GlobalMain.__CLA_CVar_glo_filepaths_queue.__CLA_RECORD.NewPath.Assign("");
@@ -215,9 +211,7 @@ namespace RWLibrarian
       short changecount = 0;
       /* Check that all 'new paths' end with \ */
       i = 1;
-      int loopVariable1 = ( (int)(RTLProcs.RECORDS((CQueue)GlobalMain.__CLA_CVar_glo_filepaths_queue)));
-      int loopIndex1 = 1;
-      for (; loopIndex1 >= 0 ? i <= loopVariable1 : i >= loopVariable1; i += loopIndex1)
+      for (; i <= RTLProcs.RECORDS((CQueue)GlobalMain.__CLA_CVar_glo_filepaths_queue); i++)
       {
       	RTLProcs.GET((CQueue)GlobalMain.__CLA_CVar_glo_filepaths_queue, i);
       	if (RTLSupport.StringNotEqual(RTLProcs.CLIP(GlobalMain.__CLA_CVar_glo_filepaths_queue.__CLA_RECORD.NewPath), ""))
@@ -232,9 +226,7 @@ namespace RWLibrarian
       	}
       }
       i = 1;
-      int loopVariable2 = ( (int)(RTLProcs.RECORDS((CQueue)GlobalMain.__CLA_CVar_glo_filepaths_queue)));
-      int loopIndex2 = 1;
-      for (; loopIndex2 >= 0 ? i <= loopVariable2 : i >= loopVariable2; i += loopIndex2)
+      for (; i <= RTLProcs.RECORDS((CQueue)GlobalMain.__CLA_CVar_glo_filepaths_queue); i++)
       {
       	RTLProcs.GET((CQueue)GlobalMain.__CLA_CVar_glo_filepaths_queue, i);
       	if (RTLSupport.StringNotEqual(GlobalMain.__CLA_CVar_glo_filepaths_queue.__CLA_RECORD.NewPath, ""))
@@ -244,9 +236,7 @@ namespace RWLibrarian
       	}
       }
       i = 1;
-      int loopVariable3 = ( (int)(RTLProcs.RECORDS((CQueue)GlobalMain.__CLA_CVar_glo_dictionary_queue)));
-      int loopIndex3 = 1;
-      for (; loopIndex3 >= 0 ? i <= loopVariable3 : i >= loopVariable3; i += loopIndex3)
+      for (; i <= RTLProcs.RECORDS((CQueue)GlobalMain.__CLA_CVar_glo_dictionary_queue); i++)
       {
       	RTLProcs.GET((CQueue)GlobalMain.__CLA_CVar_glo_dictionary_queue, i);
       	if (RTLSupport.StringNotEqual(GlobalMain.__CLA_CVar_glo_dictionary_queue.__CLA_RECORD.newDCTPath, ""))
@@ -261,18 +251,14 @@ namespace RWLibrarian
       }
       Dictionary<string, string> pathlookup = new Dictionary<string, string>();
       i = 1;
-      int loopVariable4 = ( (int)(RTLProcs.RECORDS((CQueue)GlobalMain.__CLA_CVar_glo_filepaths_queue)));
-      int loopIndex4 = 1;
-      for (; loopIndex4 >= 0 ? i <= loopVariable4 : i >= loopVariable4; i += loopIndex4)
+      for (; i <= RTLProcs.RECORDS((CQueue)GlobalMain.__CLA_CVar_glo_filepaths_queue); i++)
       {
       	RTLProcs.GET((CQueue)GlobalMain.__CLA_CVar_glo_filepaths_queue, i);
       	/* Dictionary containing existing Paths and requested replacement paths - saves multiple loops after loading libary */
       	pathlookup.Add(RTLProcs.CLIP(GlobalMain.__CLA_CVar_glo_filepaths_queue.__CLA_RECORD.RWPath), RTLProcs.CLIP(GlobalMain.__CLA_CVar_glo_filepaths_queue.__CLA_RECORD.NewPath));
       }
       i = 1;
-      int loopVariable5 = ( (int)(RTLProcs.RECORDS((CQueue)GlobalMain.__CLA_CVar_glo_dictionary_queue)));
-      int loopIndex5 = 1;
-      for (; loopIndex5 >= 0 ? i <= loopVariable5 : i >= loopVariable5; i += loopIndex5)
+      for (; i <= RTLProcs.RECORDS((CQueue)GlobalMain.__CLA_CVar_glo_dictionary_queue); i++)
       {
       	RTLProcs.GET((CQueue)GlobalMain.__CLA_CVar_glo_dictionary_queue, i);
       	/* Dictionary containing existing DCTs and requested replacement paths - saves multiple loops after loading libary */
@@ -287,9 +273,7 @@ namespace RWLibrarian
       lbl_progress.Visible = true;
       progressBar1.Visible = true;
       i = 0;
-      int loopVariable6 = ( (int)(GlobalMain.glo_Report_Library.LibraryItems.Count - 1));
-      int loopIndex6 = 1;
-      for (; loopIndex6 >= 0 ? i <= loopVariable6 : i >= loopVariable6; i += loopIndex6)
+      for (; i < GlobalMain.glo_Report_Library.LibraryItems.Count; i++)
       {
       	report = new DevExpress.XtraReports.UI.XtraReport();
       	ms = new System.IO.MemoryStream();
@@ -321,9 +305,7 @@ namespace RWLibrarian
       	/* Paths */
       	paths = xml.SelectNodes("RWViewDescriptor/FilePaths/RWPath/Path");
       	j = 0;
-      	int loopVariable7 = ( (int)(paths.Count - 1));
-      	short loopIndex7 = 1;
-      	for (; loopIndex7 >= 0 ? j <= loopVariable7 : j >= loopVariable7; j += loopIndex7)
+      	for (; j < paths.Count; j++)
       	{
       		string frompath = "";
       		frompath = System.IO.Path.GetDirectoryName(paths[j].InnerText);
@@ -445,9 +427,7 @@ namespace RWLibrarian
       lbl_progress.Visible = true;
       progressBar1.Visible = true;
       i = 0;
-      int loopVariable1 = ( (int)(GlobalMain.glo_Report_Library.LibraryItems.Count - 1));
-      int loopIndex1 = 1;
-      for (; loopIndex1 >= 0 ? i <= loopVariable1 : i >= loopVariable1; i += loopIndex1)
+      for (; i < GlobalMain.glo_Report_Library.LibraryItems.Count; i++)
       {
       	RTLProcs.GET((CQueue)GlobalMain.__CLA_CVar_glo_report_queue, i + 1);
       	if ( (  GlobalMain.__CLA_CVar_glo_report_queue.__CLA_RECORD.Split) ) 
@@ -541,9 +521,7 @@ namespace RWLibrarian
     {
       short i = 0;
       i = 1;
-      int loopVariable1 = ( (int)(RTLProcs.RECORDS((CQueue)GlobalMain.__CLA_CVar_glo_report_queue)));
-      short loopIndex1 = 1;
-      for (; loopIndex1 >= 0 ? i <= loopVariable1 : i >= loopVariable1; i += loopIndex1)
+      for (; i <= RTLProcs.RECORDS((CQueue)GlobalMain.__CLA_CVar_glo_report_queue); i++)
       {
       	RTLProcs.GET((CQueue)GlobalMain.__CLA_CVar_glo_report_queue, i);
       	if (RTLProcs.ERRORCODE() == 0)
