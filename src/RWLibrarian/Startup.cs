@@ -5,7 +5,6 @@ using Clarion.RTL;
 
 namespace RWLibrarian
 {
-//------------------CLASS ADDITION-----------------//
     [Clarion.GlobalClassAttribute()]
     public class GlobalMainForm_Designer
     {
@@ -25,7 +24,7 @@ namespace RWLibrarian
         public GlobalMainForm_Designer()
         {
         }
-    } // ***END CLASS ADDITION
+    }
 
 }
 namespace Clarion.RTL.__CLA_InternalSupport
@@ -39,7 +38,7 @@ namespace Clarion.RTL.__CLA_InternalSupport
             RWLibrarian.GlobalMainForm.__InitThreadSupport();
             RWLibrarian.GlobalMain.__InitThreadSupport();
         }
-    } //********END CLASS********
+    }
 
     class __CLA_
     {
